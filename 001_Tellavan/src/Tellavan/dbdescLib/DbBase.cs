@@ -9,7 +9,6 @@ using System.Text;
 using System.Resources;
 using System.Xml.Xsl;
 
-using Microsoft.SqlServer.Management.Smo;
 
 using FirebirdSql.Data.FirebirdClient;
 

@@ -1,4 +1,3 @@
-using Tellavan.Embed;
 using System;
 using System.Collections.Generic;
 using System.Data;

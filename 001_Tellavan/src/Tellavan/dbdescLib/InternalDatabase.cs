@@ -206,7 +206,7 @@ namespace Tellavan.dbdescLib
 		private void BuildDbStructure()
 		{
 			// The second argument allows an existing file to be overwritten.
-			FbConnection.CreateDatabase(connectionString, true);
+			FbConnection.CreateDatabase(connectionString, overwrite: true);
 			using (FbConnection conn = new FbConnection(connectionString))
 			{
 				conn.Open();

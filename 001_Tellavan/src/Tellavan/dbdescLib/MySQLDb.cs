@@ -5,7 +5,6 @@ using System.Text;
 using MySql.Data.MySqlClient;
 using System.Collections;
 using System.Text.RegularExpressions;
-using Tellavan.dbdescLib.HelpClasses;
 
 namespace Tellavan.dbdescLib
 {

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using MySql.Data.MySqlClient;
-using PerpetuumSoft.Framework.Drawing;
 using PerpetuumSoft.Reporting.DOM;
 using PerpetuumSoft.Reporting.Rendering;
 

@@ -1,0 +1,9 @@
+namespace Tellavan.Tst
+{
+    /// <summary>
+    /// A dictionary entry that TstDictionaryEntryEventArgs carries; nothing reads its members.
+    /// </summary>
+    public class TstDictionaryEntry
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+
+namespace dbdesc.Tests
+{
+    /// <summary>
+    /// Points the programs' config folder (Mono: XDG_CONFIG_HOME) at a fresh temporary folder once
+    /// per test run, so the internal database is created there and not in the user's folder.
+    /// </summary>
+    internal static class TestConfig
+    {
+        internal static readonly string ConfigHome;
+
+        static TestConfig()
+        {
+            ConfigHome = Path.Combine(Path.GetTempPath(), "dbdesc-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ConfigHome);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
+        }
+
+        internal static void UseFreshConfigFolder()
+        {
+        }
+    }
+}
