@@ -4,4 +4,5 @@ set -euo pipefail
 cd "$(dirname "$0")"
 # Mono's cooperative thread suspension keeps the embedded Firebird engine from hanging on close.
 export MONO_THREADS_SUSPEND=coop
-timeout -s KILL 1500 dotnet test -c Release tests/dbdesc.Tests.csproj
+dotnet build -c Release dbdesc.slnx
+timeout -s KILL 1500 dotnet test -c Release --no-build tests/dbdesc.Tests.csproj
