@@ -127,7 +127,7 @@ namespace Tellavan.dbdescLib
             "WHERE o.xml_collection_id > 1 AND c.name IS NOT NULL ORDER BY 1, 2";
 
         private const string SQL_ASSEMBLIES = "SELECT o.name AS ASSEMBLY_NAME, {0} AS ASSEMBLY_DESCRIPTION, o.clr_name AS CLR_NAME, o.permission_set_desc AS PERMISSION_SET, " +
-            "USER_NAME(o.principal_id) AS OWNER, o.create_date AS CREATED, o.modify_date AS LAST_ALTERED, o.assembly_id AS ASSEMBLY_ID FROM sys.assemblies o WHERE o.is_user_defined = 1 ORDER BY 1";
+            "o.create_date AS CREATED, o.modify_date AS LAST_ALTERED, o.assembly_id AS ASSEMBLY_ID FROM sys.assemblies o WHERE o.is_user_defined = 1 ORDER BY 1";
 
         private const string SQL_ASSEMBLY_MODULES = "SELECT a.name AS ASSEMBLY_NAME, m.assembly_class AS CLASS, m.assembly_method AS METHOD, " +
             "CASE WHEN m.execute_as_principal_id IS NULL THEN 'CALLER' WHEN m.execute_as_principal_id = -2 THEN 'OWNER' ELSE USER_NAME(m.execute_as_principal_id) END AS EXECUTE_AS, " +
