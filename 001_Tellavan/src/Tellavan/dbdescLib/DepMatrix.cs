@@ -95,7 +95,7 @@ namespace Tellavan.dbdescLib
 		{
 			Int32 tempCount = 0;
 			Int32 totalCount = 0;
-			// Scanning from the last row with a strict greater-than means ties go to the lowest
+			// Scanning from the last row with greater-or-equal means ties go to the lowest
 			// index, i.e. the alphabetically first table. If no table has links, index 0 stays
 			// selected.
 			for (Int32 row = matrix.GetLength(0) - 1; row >= 0; row--)
@@ -105,7 +105,7 @@ namespace Tellavan.dbdescLib
 				{
 					if (matrix[row, col]) tempCount++;
 				}
-				if (tempCount > totalCount)
+				if (tempCount >= totalCount)
 				{
 					totalCount = tempCount;
 					tableWithMoreDependencies = row;
