@@ -267,11 +267,13 @@ namespace Tellavan.dbdescLib
                 using (FbCommand cmdDelete = new FbCommand(sqlDelete, conn))
                 {
                     // The same parameter objects are shared by both commands, so the server key is
-                    // identical for the delete and the inserts.
+                    // identical for the delete and the inserts; a parameter belongs to one command
+                    // at a time, so the delete releases them before the inserts take them.
                     cmdDelete.Parameters.Add(param[0]);
                     cmdDelete.Parameters.Add(param[1]);
 
                     cmdDelete.ExecuteNonQuery();
+                    cmdDelete.Parameters.Clear();
                 }
 
                 using (FbCommand cmdInsert = new FbCommand(sqlInsert, conn))
