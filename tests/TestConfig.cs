@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 
+// The tests share one config folder and internal database; HelperClass.GetConfigFilesPath probes
+// the folder by creating and deleting a subfolder, which races when test classes run at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace dbdesc.Tests
 {
     /// <summary>
