@@ -1,5 +1,7 @@
 using System;
 using System.Data.Common;
+using System.Diagnostics;
+using System.IO;
 using Tellavan.dbdescLib;
 using Xunit;
 
@@ -7,7 +9,7 @@ namespace dbdesc.Tests
 {
     /// <summary>
     /// The Oracle engine. No Oracle server (nor client library) runs here: what runs is the
-    /// connection string and a documenting run that fails at the connection.
+    /// connection string and a documenting run of the console that fails at the connection.
     /// </summary>
     public class OracleTests
     {
@@ -34,17 +36,29 @@ namespace dbdesc.Tests
         }
 
         [Fact]
-        public void DocumentingWithoutOracleFailsAtTheConnection()
+        public void ARunWithoutOracleEndsInProgramsErrorMessage()
         {
-            TestConfig.UseFreshConfigFolder();
-            IDbEngine engine = DbBase.CreateDbEngine(Parameters("Oracle", "-S", "127.0.0.1", "-d", "orcl", "-U", "u", "-P", "p", "-o", "out.html"));
-            Assert.IsType<OracleDb>(engine);
+            string dir = Path.Combine(TestConfig.ConfigHome, "oracle-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(InternalDatabaseUpgradeTests.BinDir, "dbdesc.exe") +
+                "\" Oracle -S 127.0.0.1 -d orcl -U u -P p -i template.xsl -o out.html");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.WorkingDirectory = dir;
+            start.EnvironmentVariables["MONO_THREADS_SUSPEND"] = "coop";
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = dir;
+            using (Process p = Process.Start(start))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(120000), "dbdesc hung");
 
-            // With no client library Open() cannot load it; with a client but no server Oracle's
-            // error comes back as ApplicationException.
-            Exception ex = Record.Exception(() => engine.Document());
-            Assert.True(ex is DllNotFoundException || ex is ApplicationException, ex.ToString());
-            Assert.Contains("OracleConnection.Open", ex.StackTrace + ex.InnerException);
+                // Main's -1 is exit code 255; so is Mono's OracleClient pool finalizer failing at
+                // exit after a failed Open. The data set was built and the connection tried.
+                Assert.Equal(255, p.ExitCode);
+                Assert.Contains("dbdesc has encountered an unexpected error.", output);
+                Assert.Contains("at Tellavan.dbdescLib.OracleDb.QueryDatabase", output);
+                Assert.Contains("OracleConnection.Open", output);
+            }
         }
     }
 }

@@ -88,7 +88,8 @@ namespace Tellavan.dbdescLib
                 port = parts[1];
             }
 
-            // The generic builder quotes values holding ';' or '='.
+            // The generic builder quotes values holding ';' or '='. (Mono's
+            // OracleConnectionStringBuilder leaves the password out of its string.)
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
             builder["Data Source"] = server.Length == 0 ? args.DatabaseName : string.Format(
                 "(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST={0})(PORT={1}))(CONNECT_DATA=(SERVICE_NAME={2})))",
