@@ -1,10 +1,10 @@
 using System;
 using System.Configuration;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using Tellavan.dbdescLib;
@@ -50,23 +50,22 @@ namespace dbdesc.Tests
         [Fact]
         public void ListServersAsksTheLoopbackAndPrintsNothingWhenNoneAnswers()
         {
-            // Nothing may be sent off this machine: the tests' config names the loopback.
+            // Nothing may be sent off this machine: the configs the tests run with name the loopback.
             Assert.Equal("127.0.0.1", ConfigurationManager.AppSettings[SqlHelper.BROWSER_ADDRESS_KEY]);
-            StringWriter output = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(output);
-            int rc;
-            try
+            string exe = Path.Combine(InternalDatabaseUpgradeTests.BinDir, "dbdesc.exe");
+            Assert.Contains("value=\"127.0.0.1\"", File.ReadAllText(exe + ".config"));
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" SqlServer -Ls -nologo");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.EnvironmentVariables["MONO_THREADS_SUSPEND"] = "coop";
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = TestConfig.ConfigHome;
+            using (Process p = Process.Start(start))
             {
-                MethodInfo main = Assembly.Load("dbdesc").GetType("Tellavan.dbdesc.Program").GetMethod("Main");
-                rc = (int)main.Invoke(null, new object[] { new string[] { "SqlServer", "-Ls", "-nologo" } });
+                string output = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(60000), "dbdesc hung");
+                Assert.Equal(0, p.ExitCode);
+                Assert.Equal(string.Empty, output);
             }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            Assert.Equal(0, rc);
-            Assert.Equal(string.Empty, output.ToString());
         }
 
         [Fact]
