@@ -113,7 +113,8 @@ namespace PerpetuumSoft.Reporting.Rendering
                         string style = cell.Attr("Style");
                         float indent = cell.Number("Indent", 0);
                         string text = Evaluate(cell.Text);
-                        if (cell.Attr("Html") == "true") text = WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(text, @"<br\s*/?>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", string.Empty)).Replace('\u00a0', ' ');
+                        if (cell.Attr("Html") == "true") text = WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(text, @"<br\s*/?>", "\n", RegexOptions.IgnoreCase), "</?[A-Za-z][^>]*>", string.Empty)).Replace('\u00a0', ' ');
+                        text = text.Trim();
                         lines.Add(text.Length == 0 ? new List<string>() : Wrap(text, Fonts.Of(output.StyleSheet, style, PdfFontEmbedding.TryComputeSubset), cell.Number("Width", width) - indent));
                         height = Math.Max(height, lines[lines.Count - 1].Count * LineHeight(style));
                         lead = Math.Max(lead, float.Parse(output.StyleSheet.Get(style, "SpaceBefore", "0"), CultureInfo.InvariantCulture));
