@@ -84,7 +84,7 @@ namespace PerpetuumSoft.Reporting.Components
 
     public class RenderingErrorEventArgs : EventArgs
     {
-        public RenderingErrorEventArgs(Exception exception)
+        internal RenderingErrorEventArgs(Exception exception)
         {
             Exception = exception;
         }

@@ -24,7 +24,7 @@ namespace PerpetuumSoft.Reporting.DOM
         internal int Line;
         internal float Left, Top, Width, Height;
 
-        public string Name { get { return Attr("Name"); } }
+        internal string Name { get { return Attr("Name"); } }
 
         public ReportControl ControlByName(string name)
         {

@@ -29,7 +29,7 @@ namespace PerpetuumSoft.Reporting.Rendering
     /// <summary>An expression of the template that cannot be read or bound; its errors carry the template line.</summary>
     public class ScriptException : Exception
     {
-        public ScriptException(string message, CompilerResults results) : base(message)
+        internal ScriptException(string message, CompilerResults results) : base(message)
         {
             CompilerResults = results;
         }
