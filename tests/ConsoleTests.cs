@@ -19,6 +19,14 @@ namespace dbdesc.Tests
 
         int Run(string arguments, out string output)
         {
+            return RunDbdesc(dir, arguments, out output);
+        }
+
+        /// <summary>
+        /// Runs mono dbdesc.exe in dir, which is also its config folder; returns the exit code.
+        /// </summary>
+        internal static int RunDbdesc(string dir, string arguments, out string output)
+        {
             Directory.CreateDirectory(dir);
             string exe = Path.Combine(InternalDatabaseUpgradeTests.BinDir, "dbdesc.exe");
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments);

@@ -38,27 +38,16 @@ namespace dbdesc.Tests
         [Fact]
         public void ARunWithoutOracleEndsInProgramsErrorMessage()
         {
-            string dir = Path.Combine(TestConfig.ConfigHome, "oracle-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(InternalDatabaseUpgradeTests.BinDir, "dbdesc.exe") +
-                "\" Oracle -S 127.0.0.1 -d orcl -U u -P p -i template.xsl -o out.html");
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.WorkingDirectory = dir;
-            start.EnvironmentVariables["MONO_THREADS_SUSPEND"] = "coop";
-            start.EnvironmentVariables["XDG_CONFIG_HOME"] = dir;
-            using (Process p = Process.Start(start))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(120000), "dbdesc hung");
+            string output;
+            int exitCode = ConsoleTests.RunDbdesc(Path.Combine(TestConfig.ConfigHome, "oracle-" + Guid.NewGuid().ToString("N")),
+                "Oracle -S 127.0.0.1 -d orcl -U u -P p -i template.xsl -o out.html", out output);
 
-                // Main's -1 is exit code 255; so is Mono's OracleClient pool finalizer failing at
-                // exit after a failed Open. The data set was built and the connection tried.
-                Assert.Equal(255, p.ExitCode);
-                Assert.Contains("dbdesc has encountered an unexpected error.", output);
-                Assert.Contains("at Tellavan.dbdescLib.OracleDb.QueryDatabase", output);
-                Assert.Contains("OracleConnection.Open", output);
-            }
+            // Main's -1 is exit code 255; so is Mono's OracleClient pool finalizer failing at
+            // exit after a failed Open. The data set was built and the connection tried.
+            Assert.Equal(255, exitCode);
+            Assert.Contains("dbdesc has encountered an unexpected error.", output);
+            Assert.Contains("at Tellavan.dbdescLib.OracleDb.QueryDatabase", output);
+            Assert.Contains("OracleConnection.Open", output);
         }
     }
 }

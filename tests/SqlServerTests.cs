@@ -54,18 +54,9 @@ namespace dbdesc.Tests
             Assert.Equal("127.0.0.1", ConfigurationManager.AppSettings[SqlHelper.BROWSER_ADDRESS_KEY]);
             string exe = Path.Combine(InternalDatabaseUpgradeTests.BinDir, "dbdesc.exe");
             Assert.Contains("value=\"127.0.0.1\"", File.ReadAllText(exe + ".config"));
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" SqlServer -Ls -nologo");
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.EnvironmentVariables["MONO_THREADS_SUSPEND"] = "coop";
-            start.EnvironmentVariables["XDG_CONFIG_HOME"] = TestConfig.ConfigHome;
-            using (Process p = Process.Start(start))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(60000), "dbdesc hung");
-                Assert.Equal(0, p.ExitCode);
-                Assert.Equal(string.Empty, output);
-            }
+            string output;
+            Assert.Equal(0, ConsoleTests.RunDbdesc(Path.Combine(TestConfig.ConfigHome, "ls-" + Guid.NewGuid().ToString("N")), "SqlServer -Ls -nologo", out output));
+            Assert.Equal(string.Empty, output);
         }
 
         [Fact]
