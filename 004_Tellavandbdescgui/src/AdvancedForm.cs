@@ -920,7 +920,7 @@ namespace Tellavan.dbdesc_gui
 
 			switch ( dbdParams.DbEngine )
 			{
-				case DbEngines.MsAccess:
+				case DbEngines.Access:
                     panelProperty.Visible = false;
                     panelDetails.Visible = false;
                     splitter1.Visible = false;
@@ -938,7 +938,7 @@ namespace Tellavan.dbdesc_gui
                     panelMainGrid.Dock = DockStyle.Fill;
             		lblHeader.Text = "Use this form to select which objects should be documented. This forms also allows you to edit comments on main database objects.";
 					break;
-                case DbEngines.Sql2005:
+                case DbEngines.SqlServer:
                     lblHeader.Text = "Use this form to select which objects should be documented. This forms also allows you to edit and manage all extended properties on main database objects.";
                     break;
                 case DbEngines.PostgreSql:
@@ -1081,7 +1081,7 @@ namespace Tellavan.dbdesc_gui
 			this.grid.DataRowTemplateStyles[1].BackColor = Color.FromArgb( 255, 245, 224 );
 
             // MS Access doesn't support comments
-            if ( dbdParams.DbEngine == DbEngines.MsAccess )
+            if ( dbdParams.DbEngine == DbEngines.Access )
                 this.grid.Columns["description"].Visible = false;
 			
 			grid.EndInit();
@@ -1268,9 +1268,10 @@ namespace Tellavan.dbdesc_gui
 				Cell lastModifiedCell = null;
 				int objectId = 0;
 				int ObjCount = 0;
-				// Starts at -1 so that the >= 0 check after the loop leaves the group's column
-				// percentage unset when no table row added to the sum.
-				int tableObjCount = -1;
+				// The tables' column percentages are summed from 0; tablesCounted counts the tables
+				// that added to the sum, and leaves the group's column percentage unset when none did.
+				int tableObjCount = 0;
+				int tablesCounted = 0;
 				string objectDescriptionValue = string.Empty;
 
 				fillingGrid = true;
@@ -1316,7 +1317,7 @@ namespace Tellavan.dbdesc_gui
                             // A pending edit held by exManager wins over the value read from the
                             // database. This keeps unsaved or just-written edits for the current
                             // property across a reload.
-                            Tellavan.dbdescLib.ColumnFields objColumn = exManager.GetEntry( string.Empty, (string)newRow.Cells["name"].Value, currentProperty );
+                            Tellavan.dbdescLib.ColumnFields objColumn = exManager.GetEntry( (string)newRow.Cells["name"].Value, (string)newRow.Cells["name"].Value, currentProperty );
                             if ( objColumn.objectName != null ) {
                                 objectDescriptionValue = objColumn.newValue;
                                 newRow.Cells["description"].Value = objectDescriptionValue;
@@ -1331,12 +1332,13 @@ namespace Tellavan.dbdesc_gui
 								ObjCount++;
 
                             // add columns_documented for Tables
-							if ( ( table.TableName == "Tables" ) && ( dbdParams.DbEngine != DbEngines.MsAccess ) && ( dbdParams.DbEngine != DbEngines.Sql2kManaged ) && ( dbdParams.DbEngine != DbEngines.PostgreSql ) ) {
+							if ( ( table.TableName == "Tables" ) && ( dbdParams.DbEngine != DbEngines.Access ) && ( dbdParams.DbEngine != DbEngines.Sql2kManaged ) && ( dbdParams.DbEngine != DbEngines.PostgreSql ) ) {
 
                                 if ( !tableColumnsComments.ContainsKey( (string)newRow.Cells["full_name"].Value ) )
                                     tableColumnsComments.Add( (string)newRow.Cells["full_name"].Value, (int)table.Rows[i]["COLUMNS_DOCUMENTED"] );
 
                                 tableObjCount += (int) table.Rows[i]["COLUMNS_DOCUMENTED"];
+                                tablesCounted++;
 								if ( (int)table.Rows[i]["COLUMNS_DOCUMENTED"] != 100 )
 									newRow.Cells["colIcon"].Value = imgTableHighlighthed;
 
@@ -1371,11 +1373,11 @@ namespace Tellavan.dbdesc_gui
 					if ( grid.Groups[i].Title.Equals( table.TableName ) ) {
 						((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).Icon = objImage;
 						// update group items documentation
-                        if ( dbdParams.DbEngine != DbEngines.MsAccess )
+                        if ( dbdParams.DbEngine != DbEngines.Access )
 						    ((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).PercentDocumented = 100 - ( 100 * ObjCount / table.Rows.Count );
 
-                        if ( ( table.TableName.Equals( "Tables" ) ) && ( dbdParams.DbEngine != DbEngines.MsAccess ) && tableObjCount >= 0 )
-							((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).ColumnsPercentDocumented = tableObjCount / table.Rows.Count;
+                        if ( ( table.TableName.Equals( "Tables" ) ) && ( dbdParams.DbEngine != DbEngines.Access ) && tablesCounted > 0 )
+							((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).ColumnsPercentDocumented = tableObjCount / tablesCounted;
 
 						grid.Groups[i].Collapse();
 						break;
@@ -1722,7 +1724,7 @@ namespace Tellavan.dbdesc_gui
 		}
 
 		/// <summary>
-		/// Under Sql2005 the parent name is used as the key as it stands. Other engines drop its
+		/// Under SqlServer the parent name is used as the key as it stands. Other engines drop its
 		/// first character before looking it up. The icon lookup below compares full_name with the
 		/// unmodified name.
 		/// </summary>
@@ -1730,7 +1732,7 @@ namespace Tellavan.dbdesc_gui
 		{
 			this.IsGridDirty = true;
 			if ( tableColumnsComments != null ) {
-                if ( dbdParams.DbEngine == DbEngines.Sql2005 ) {
+                if ( dbdParams.DbEngine == DbEngines.SqlServer ) {
                     if ( tableColumnsComments.ContainsKey( e.ParentName ) )
 			            tableColumnsComments[e.ParentName] = e.PercentageDocumented;
                 }
@@ -1930,7 +1932,8 @@ namespace Tellavan.dbdesc_gui
 						break;
 
 					// determine spaces between last and current index
-					if ( intDistance >= intFound )
+					// A word with no space before it (it starts the text) can only break after it.
+					if ( intDistance >= intFound || spaceIndex < 0 )
 						retVal = retVal.Insert( spaceIndex1, System.Environment.NewLine );
 					else
 						retVal = retVal.Insert( spaceIndex, System.Environment.NewLine );

@@ -10,7 +10,12 @@ namespace Tellavan.dbdescLib
 		MySQL,
 		SqlServer,
 		Oracle,
-		None
+		None,
+		// Engines the GUI names that this library has no class for; after None so the stored
+		// values of the others stay, and CreateDbEngine refuses them as it refuses None.
+		Sql2kSqlDmo,
+		Sql2kManaged,
+		PostgreSql
 	}
 
 	/// <summary>
