@@ -121,26 +121,32 @@ namespace Xceed.Editors
 		public override string ToString() { return Values.Length > 0 ? Convert.ToString(Values[0]) : string.Empty; }
 	}
 
-	/// <summary>A push button; CanSelect = false keeps it from taking the focus.</summary>
+	/// <summary>A push button that draws its glyph or text; CanSelect = false keeps it from taking the focus.</summary>
 	public class WinButton : Button
 	{
-		ButtonType buttonType;
+		bool pressed;
 		protected override Size DefaultSize { get { return new Size(17, 17); } }
-		/// <summary>The arrow and remove buttons show their glyph as text.</summary>
-		public ButtonType ButtonType
-		{
-			get { return buttonType; }
-			set
-			{
-				buttonType = value;
-				if (value.ImageType == ButtonImageType.DownArrow1) Text = "\u25BE";
-				else if (value.ImageType == ButtonImageType.Remove1) Text = "\u00D7";
-			}
-		}
+		public ButtonType ButtonType { get; set; }
 		public new bool CanSelect
 		{
 			get { return base.CanSelect; }
 			set { SetStyle(ControlStyles.Selectable, value); }
+		}
+		protected override void OnMouseDown(MouseEventArgs e) { pressed = true; Invalidate(); base.OnMouseDown(e); }
+		protected override void OnMouseUp(MouseEventArgs e) { pressed = false; Invalidate(); base.OnMouseUp(e); }
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			Graphics g = e.Graphics;
+			ControlPaint.DrawButton(g, ClientRectangle, pressed ? ButtonState.Pushed : ButtonState.Normal);
+			ButtonImageType glyph = ButtonType == null ? ButtonImageType.None : ButtonType.ImageType;
+			int x = Width / 2, y = Height / 2;
+			if (glyph == ButtonImageType.DownArrow1)
+				g.FillPolygon(SystemBrushes.ControlText, new[] { new Point(x - 3, y - 1), new Point(x + 4, y - 1), new Point(x, y + 3) });
+			else if (glyph == ButtonImageType.Remove1)
+				using (Pen p = new Pen(SystemColors.ControlText, 1.5f)) { g.DrawLine(p, x - 3, y - 3, x + 3, y + 3); g.DrawLine(p, x - 3, y + 3, x + 3, y - 3); }
+			else
+				TextRenderer.DrawText(g, Text, Font, ClientRectangle, SystemColors.ControlText,
+					TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
 		}
 	}
 
@@ -159,12 +165,12 @@ namespace Xceed.Editors
 
 	/// <summary>
 	/// A text area with side buttons and an optional drop-down: clicking DropDownButton shows
-	/// DropDownControl under the box, DropDownSize big; it closes when it loses activation.
+	/// DropDownControl under the box, DropDownSize big; it closes when it loses the focus.
 	/// </summary>
 	public class WinTextBox : Control, ISupportInitialize
 	{
 		WinButton dropDownButton;
-		DropDownForm popup;
+		DropDownHost popup;
 		int closedAt;
 
 		public WinTextBox() : this(EnhancedBorderStyle.Sunken) { }
@@ -175,6 +181,19 @@ namespace Xceed.Editors
 			SideButtons = new SideButtonList(this);
 			BorderStyle = borderStyle;
 			BackColor = SystemColors.Window;
+			if (borderStyle != EnhancedBorderStyle.None) Padding = new Padding(1);
+		}
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (BorderStyle != EnhancedBorderStyle.None)
+				ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+		}
+		/// <summary>The focus goes on to the text area.</summary>
+		protected override void OnGotFocus(EventArgs e)
+		{
+			base.OnGotFocus(e);
+			TextBoxArea.Focus();
 		}
 		public TextBox TextBoxArea { get; private set; }
 		public SideButtonList SideButtons { get; private set; }
@@ -210,7 +229,10 @@ namespace Xceed.Editors
 			{
 				if (value == DroppedDown || (value && DropDownControl == null)) return;
 				if (value)
-					popup = new DropDownForm(this, DropDownControl, DropDownSize, DropDownAllowFocus, () => DroppedDown = false);
+				{
+					popup = new DropDownHost(this, DropDownControl, DropDownSize, () => DroppedDown = false);
+					if (DropDownAllowFocus) DropDownControl.Focus();
+				}
 				else
 				{
 					popup.Release();
@@ -221,7 +243,7 @@ namespace Xceed.Editors
 			}
 		}
 
-		// A click on the button that closed the drop-down (by taking its activation) must not reopen it.
+		// A click on the button that closed the drop-down (by taking the focus) must not reopen it.
 		void ToggleDropDown(object sender, EventArgs e)
 		{
 			if (DroppedDown || Environment.TickCount - closedAt > 300) DroppedDown = !DroppedDown;
@@ -257,7 +279,7 @@ namespace Xceed.Editors
 	public class WinComboBox : Control, ISupportInitialize
 	{
 		WinButton dropDownButton;
-		DropDownForm popup;
+		DropDownHost popup;
 		Size listSize;
 
 		public WinComboBox()
@@ -291,7 +313,8 @@ namespace Xceed.Editors
 			if (listSize.IsEmpty) listSize = DropDownControl.Size;
 			DropDownControl.Items.Clear();
 			DropDownControl.Items.AddRange(Items.ToArray());
-			popup = new DropDownForm(this, DropDownControl, new Size(Math.Max(Width, listSize.Width), listSize.Height), true, CloseDropDown);
+			popup = new DropDownHost(this, DropDownControl, new Size(Math.Max(Width, listSize.Width), listSize.Height), CloseDropDown);
+			DropDownControl.Focus();
 		}
 
 		void CloseDropDown()
@@ -314,40 +337,47 @@ namespace Xceed.Editors
 		public void EndInit() { }
 	}
 
-	/// <summary>The borderless window a drop-down shows its control in.</summary>
-	sealed class DropDownForm : Form
+	/// <summary>
+	/// Shows a drop-down's control on the owner's form, under the owner (above it when there is
+	/// no room below), and reports when the focus has left it.
+	/// </summary>
+	sealed class DropDownHost
 	{
 		readonly Control content;
-		Action deactivated;
+		readonly Form form;
+		Action lostFocus;
 
-		internal DropDownForm(Control owner, Control content, Size size, bool focus, Action deactivated)
+		internal DropDownHost(Control owner, Control content, Size size, Action lostFocus)
 		{
 			this.content = content;
-			this.deactivated = deactivated;
-			FormBorderStyle = FormBorderStyle.None;
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.Manual;
-			content.Dock = DockStyle.Fill;
-			Controls.Add(content);
-			Bounds = new Rectangle(owner.PointToScreen(new Point(0, owner.Height)), size);
-			Owner = owner.FindForm();
-			Show();
-			if (focus) content.Focus();
+			this.lostFocus = lostFocus;
+			form = owner.FindForm();
+			Point below = form.PointToClient(owner.PointToScreen(new Point(0, owner.Height)));
+			if (below.Y + size.Height > form.ClientSize.Height) below.Y = Math.Max(0, below.Y - owner.Height - size.Height);
+			below.X = Math.Max(0, Math.Min(below.X, form.ClientSize.Width - size.Width));
+			content.Dock = DockStyle.None;
+			content.Bounds = new Rectangle(below, size);
+			form.Controls.Add(content);
+			content.Visible = true;
+			content.BringToFront();
+			content.LostFocus += ContentLostFocus;
+			foreach (Control c in content.Controls) c.LostFocus += ContentLostFocus;
 		}
 
-		protected override void OnDeactivate(EventArgs e)
+		void ContentLostFocus(object sender, EventArgs e)
 		{
-			base.OnDeactivate(e);
-			if (deactivated != null) deactivated();
+			form.BeginInvoke(new MethodInvoker(delegate {
+				if (lostFocus != null && !content.ContainsFocus) lostFocus();
+			}));
 		}
 
-		/// <summary>Closes the window and keeps its control for the next time.</summary>
+		/// <summary>Takes the control off the form and keeps it for the next time.</summary>
 		internal void Release()
 		{
-			deactivated = null;
-			Controls.Remove(content);
-			Close();
-			Dispose();
+			lostFocus = null;
+			content.LostFocus -= ContentLostFocus;
+			foreach (Control c in content.Controls) c.LostFocus -= ContentLostFocus;
+			form.Controls.Remove(content);
 		}
 	}
 }
