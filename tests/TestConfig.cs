@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 
+// The tests share one config folder and internal database; HelperClass.GetConfigFilesPath probes
+// the folder by creating and deleting a subfolder, which races when test classes run at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace dbdesc.Tests
 {
     /// <summary>
@@ -16,6 +20,9 @@ namespace dbdesc.Tests
             ConfigHome = Path.Combine(Path.GetTempPath(), "dbdesc-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(ConfigHome);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
+            // First use creates and upgrades the database; tests run in parallel, so it happens
+            // here, once, before any of them opens it.
+            new Tellavan.dbdescLib.InternalDatabase();
         }
 
         internal static void UseFreshConfigFolder()
