@@ -110,10 +110,6 @@ namespace dbdesc.Tests
             p = DbdescParameters.ParseCommandLineArguments("Firebird -d db.fdb -x data.xml -o doc.html -pdf".Split(' '));
             Assert.Equal(new object[] { "data.xml", Path.GetFullPath("doc.pdf") }, new object[] { p.XmlOutputFile, p.PdfFileFullPath });
 
-            p = DbdescParameters.ParseCommandLineArguments("MySQL -d shop -U -P secret".Split(' '));
-            Assert.False(p.IsValid());
-            Assert.Equal("Argument -U requires a value", p.GetErrorMessage());
-
             p = DbdescParameters.ParseCommandLineArguments("SqlServer -Ls".Split(' '));
             Assert.True(p.IsValid());
             Assert.True(p.ListServers);

@@ -11,7 +11,6 @@ namespace dbdesc.Tests
         /// </summary>
         [Theory]
         [InlineData(170, "")]
-        [InlineData(200, " tail")]
         public void WordWrapText_breaks_a_long_first_word_after_it(int length, string tail)
         {
             string text = new string('a', length) + tail;

@@ -17,7 +17,7 @@ namespace dbdesc.Tests
         [Fact]
         public void SavedLocationComesBackByName()
         {
-            TestConfig.UseFreshConfigFolder();
+            _ = TestConfig.ConfigHome; // its static constructor runs first
             WindowSettings settings = new WindowSettings();
             WindowSettings.WindowLocationStruct location = new WindowSettings.WindowLocationStruct();
             location.WindowName = "main";
@@ -116,9 +116,13 @@ namespace dbdesc.Tests
     /// </summary>
     public class InternalSettingsTests
     {
+        public InternalSettingsTests()
+        {
+            _ = TestConfig.ConfigHome; // its static constructor runs first
+        }
+
         static string Unique(string name)
         {
-            TestConfig.UseFreshConfigFolder();
             return name + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
@@ -172,7 +176,6 @@ namespace dbdesc.Tests
         [Fact]
         public void ExtendedPropertyNamesAreReplacedWithoutBlanks()
         {
-            TestConfig.UseFreshConfigFolder();
             CustomExtendedProperties props = new CustomExtendedProperties();
             props.SaveExtendedProperties(new[] { "MS_Description", "  ", "Owner " });
             Assert.Equal(new[] { "MS_Description", "Owner" }, props.GetExtendedPropertiesList().Cast<string>().OrderBy(n => n));
@@ -242,7 +245,6 @@ namespace dbdesc.Tests
         [Fact]
         public void TrialCounterCountsWholeDaysSinceThisVersionWasInstalled()
         {
-            TestConfig.UseFreshConfigFolder();
             string version = HelperClass.GetAppVersion(false);
             Assert.Equal(0, TrialDbManager.Check());
             Assert.Equal(DateTime.UtcNow.Date, Convert.ToDateTime(Scalar("SELECT INSTALL_DATE FROM DBDESC WHERE VERSION = @p0", version)));

@@ -15,11 +15,11 @@ namespace dbdesc.Tests
     /// </summary>
     public class ReportTests : IDisposable
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "dbdesc-report-" + Guid.NewGuid().ToString("N"));
+        // Under TestConfig's folder, whose static constructor must run before the report opens the internal database.
+        private readonly string dir = Path.Combine(TestConfig.ConfigHome, "report-" + Guid.NewGuid().ToString("N"));
 
         public ReportTests()
         {
-            TestConfig.UseFreshConfigFolder();
             Directory.CreateDirectory(dir);
         }
 

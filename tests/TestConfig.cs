@@ -20,13 +20,8 @@ namespace dbdesc.Tests
             ConfigHome = Path.Combine(Path.GetTempPath(), "dbdesc-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(ConfigHome);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
-            // First use creates and upgrades the database; tests run in parallel, so it happens
-            // here, once, before any of them opens it.
+            // First use creates and upgrades the database: here, once, before any test opens it.
             new Tellavan.dbdescLib.InternalDatabase();
-        }
-
-        internal static void UseFreshConfigFolder()
-        {
         }
     }
 }

@@ -110,8 +110,6 @@ namespace dbdescLib {
             public DataColumn SIZEColumn { get { return this.columnSIZE; } }
             public DataColumn DateColumn { get { return this.columnDate; } }
             public DataColumn TDMImageFileColumn { get { return this.columnTDMImageFile; } }
-            public override DataTable Clone() { DatabaseDataTable cln = ((DatabaseDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new DatabaseDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new DatabaseRow(builder); }
             protected override Type GetRowType() { return typeof(DatabaseRow); }
             internal void InitVars() {
@@ -146,8 +144,6 @@ namespace dbdescLib {
             public DataColumn INDEX_SIZEColumn { get { return this.columnINDEX_SIZE; } }
             public DataColumn ROW_COUNTColumn { get { return this.columnROW_COUNT; } }
             public DataColumn TABLE_DEFINITIONColumn { get { return this.columnTABLE_DEFINITION; } }
-            public override DataTable Clone() { TableDataTable cln = ((TableDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new TableDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new TableRow(builder); }
             protected override Type GetRowType() { return typeof(TableRow); }
             internal void InitVars() {
@@ -191,8 +187,6 @@ namespace dbdescLib {
             public DataColumn COLUMN_DEFAULTColumn { get { return this.columnCOLUMN_DEFAULT; } }
             public DataColumn IS_NULLABLEColumn { get { return this.columnIS_NULLABLE; } }
             public DataColumn TABLE_IDColumn { get { return this.columnTABLE_ID; } }
-            public override DataTable Clone() { FieldDataTable cln = ((FieldDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new FieldDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new FieldRow(builder); }
             protected override Type GetRowType() { return typeof(FieldRow); }
             internal void InitVars() {
@@ -230,8 +224,6 @@ namespace dbdescLib {
             public DataColumn TABLE_NAMEColumn { get { return this.columnTABLE_NAME; } }
             public DataColumn COLUMN_NAMEColumn { get { return this.columnCOLUMN_NAME; } }
             public DataColumn CONSTRAINT_NAMEColumn { get { return this.columnCONSTRAINT_NAME; } }
-            public override DataTable Clone() { PrimaryKeyDataTable cln = ((PrimaryKeyDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new PrimaryKeyDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new PrimaryKeyRow(builder); }
             protected override Type GetRowType() { return typeof(PrimaryKeyRow); }
             internal void InitVars() {
@@ -256,8 +248,6 @@ namespace dbdescLib {
             public DataColumn REFERENCEColumn { get { return this.columnREFERENCE; } }
             public DataColumn REFERENCE_TABLEColumn { get { return this.columnREFERENCE_TABLE; } }
             public DataColumn FK_DESCRIPTIONColumn { get { return this.columnFK_DESCRIPTION; } }
-            public override DataTable Clone() { ForeignKeyDataTable cln = ((ForeignKeyDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new ForeignKeyDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ForeignKeyRow(builder); }
             protected override Type GetRowType() { return typeof(ForeignKeyRow); }
             internal void InitVars() {
@@ -289,8 +279,6 @@ namespace dbdescLib {
             public DataColumn IS_UNIQUEColumn { get { return this.columnIS_UNIQUE; } }
             public DataColumn INDEX_TYPEColumn { get { return this.columnINDEX_TYPE; } }
             public DataColumn INDEX_DESCRIPTIONColumn { get { return this.columnINDEX_DESCRIPTION; } }
-            public override DataTable Clone() { IndexedFieldDataTable cln = ((IndexedFieldDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new IndexedFieldDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new IndexedFieldRow(builder); }
             protected override Type GetRowType() { return typeof(IndexedFieldRow); }
             internal void InitVars() {
@@ -321,8 +309,6 @@ namespace dbdescLib {
             public DataColumn COLUMN_NAMEColumn { get { return this.columnCOLUMN_NAME; } }
             public DataColumn NAMEColumn { get { return this.columnNAME; } }
             public DataColumn VALUEColumn { get { return this.columnVALUE; } }
-            public override DataTable Clone() { Field_ExtendedPropertyDataTable cln = ((Field_ExtendedPropertyDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new Field_ExtendedPropertyDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Field_ExtendedPropertyRow(builder); }
             protected override Type GetRowType() { return typeof(Field_ExtendedPropertyRow); }
             internal void InitVars() {
@@ -348,8 +334,6 @@ namespace dbdescLib {
             public DataColumn PK_NAMEColumn { get { return this.columnPK_NAME; } }
             public DataColumn FK_NAMEColumn { get { return this.columnFK_NAME; } }
             public DataColumn REFERENCING_TABLEColumn { get { return this.columnREFERENCING_TABLE; } }
-            public override DataTable Clone() { ReferencingTableDataTable cln = ((ReferencingTableDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new ReferencingTableDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ReferencingTableRow(builder); }
             protected override Type GetRowType() { return typeof(ReferencingTableRow); }
             internal void InitVars() {
@@ -379,8 +363,6 @@ namespace dbdescLib {
             public DataColumn ISACTIVEColumn { get { return this.columnISACTIVE; } }
             public DataColumn TRIGGER_DEFINITIONColumn { get { return this.columnTRIGGER_DEFINITION; } }
             public DataColumn TRIGGER_DESCRIPTIONColumn { get { return this.columnTRIGGER_DESCRIPTION; } }
-            public override DataTable Clone() { TriggerDataTable cln = ((TriggerDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new TriggerDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new TriggerRow(builder); }
             protected override Type GetRowType() { return typeof(TriggerRow); }
             internal void InitVars() {
@@ -412,8 +394,6 @@ namespace dbdescLib {
             public DataColumn COLUMN_NAMEColumn { get { return this.columnCOLUMN_NAME; } }
             public DataColumn CONSTR_IS_DISABLEDColumn { get { return this.columnCONSTR_IS_DISABLED; } }
             public DataColumn CK_DEFINITIONColumn { get { return this.columnCK_DEFINITION; } }
-            public override DataTable Clone() { CheckConstraintDataTable cln = ((CheckConstraintDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new CheckConstraintDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new CheckConstraintRow(builder); }
             protected override Type GetRowType() { return typeof(CheckConstraintRow); }
             internal void InitVars() {
@@ -439,8 +419,6 @@ namespace dbdescLib {
             public DataColumn TABLE_NAMEColumn { get { return this.columnTABLE_NAME; } }
             public DataColumn OBJECT_NAMEColumn { get { return this.columnOBJECT_NAME; } }
             public DataColumn OBJECT_TYPEColumn { get { return this.columnOBJECT_TYPE; } }
-            public override DataTable Clone() { TABLE_DEPENDENCIESDataTable cln = ((TABLE_DEPENDENCIESDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new TABLE_DEPENDENCIESDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new TABLE_DEPENDENCIESRow(builder); }
             protected override Type GetRowType() { return typeof(TABLE_DEPENDENCIESRow); }
             internal void InitVars() {
@@ -467,8 +445,6 @@ namespace dbdescLib {
             public DataColumn DELETEColumn { get { return this.columnDELETE; } }
             public DataColumn EXECUTEColumn { get { return this.columnEXECUTE; } }
             public DataColumn DRIColumn { get { return this.columnDRI; } }
-            public override DataTable Clone() { TABLE_PERMISSIONSDataTable cln = ((TABLE_PERMISSIONSDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new TABLE_PERMISSIONSDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new TABLE_PERMISSIONSRow(builder); }
             protected override Type GetRowType() { return typeof(TABLE_PERMISSIONSRow); }
             internal void InitVars() {
@@ -500,8 +476,6 @@ namespace dbdescLib {
             public DataColumn OBJECT_NAMEColumn { get { return this.columnOBJECT_NAME; } }
             public DataColumn NAMEColumn { get { return this.columnNAME; } }
             public DataColumn VALUEColumn { get { return this.columnVALUE; } }
-            public override DataTable Clone() { TABLE_EXTENDEDPROPERTIESDataTable cln = ((TABLE_EXTENDEDPROPERTIESDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new TABLE_EXTENDEDPROPERTIESDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new TABLE_EXTENDEDPROPERTIESRow(builder); }
             protected override Type GetRowType() { return typeof(TABLE_EXTENDEDPROPERTIESRow); }
             internal void InitVars() {
@@ -526,8 +500,6 @@ namespace dbdescLib {
             public DataColumn CREATEDColumn { get { return this.columnCREATED; } }
             public DataColumn CREATED_DDMMMYYYYColumn { get { return this.columnCREATED_DDMMMYYYY; } }
             public DataColumn USER_DESCRIPTIONColumn { get { return this.columnUSER_DESCRIPTION; } }
-            public override DataTable Clone() { USERDataTable cln = ((USERDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new USERDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new USERRow(builder); }
             protected override Type GetRowType() { return typeof(USERRow); }
             internal void InitVars() {
@@ -554,8 +526,6 @@ namespace dbdescLib {
             internal UserRolesDataTable(DataTable table) { CopyTableSettings(this, table); }
             public DataColumn USER_NAMEColumn { get { return this.columnUSER_NAME; } }
             public DataColumn ROLE_NAMEColumn { get { return this.columnROLE_NAME; } }
-            public override DataTable Clone() { UserRolesDataTable cln = ((UserRolesDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new UserRolesDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new UserRolesRow(builder); }
             protected override Type GetRowType() { return typeof(UserRolesRow); }
             internal void InitVars() {
@@ -575,8 +545,6 @@ namespace dbdescLib {
             public DataColumn ROLE_NAMEColumn { get { return this.columnROLE_NAME; } }
             public DataColumn IS_APP_ROLEColumn { get { return this.columnIS_APP_ROLE; } }
             public DataColumn uidColumn { get { return this.columnuid; } }
-            public override DataTable Clone() { ROLEDataTable cln = ((ROLEDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new ROLEDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ROLERow(builder); }
             protected override Type GetRowType() { return typeof(ROLERow); }
             internal void InitVars() {
@@ -597,8 +565,6 @@ namespace dbdescLib {
             internal RoleUsersDataTable(DataTable table) { CopyTableSettings(this, table); }
             public DataColumn ROLE_NAMEColumn { get { return this.columnROLE_NAME; } }
             public DataColumn USER_NAMEColumn { get { return this.columnUSER_NAME; } }
-            public override DataTable Clone() { RoleUsersDataTable cln = ((RoleUsersDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new RoleUsersDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new RoleUsersRow(builder); }
             protected override Type GetRowType() { return typeof(RoleUsersRow); }
             internal void InitVars() {
@@ -623,8 +589,6 @@ namespace dbdescLib {
             public DataColumn CREATED_DDMMMYYYYColumn { get { return this.columnCREATED_DDMMMYYYY; } }
             public DataColumn LAST_ALTERED_DDMMMYYYYColumn { get { return this.columnLAST_ALTERED_DDMMMYYYY; } }
             public DataColumn VIEW_DEFINITIONColumn { get { return this.columnVIEW_DEFINITION; } }
-            public override DataTable Clone() { ViewDataTable cln = ((ViewDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new ViewDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ViewRow(builder); }
             protected override Type GetRowType() { return typeof(ViewRow); }
             internal void InitVars() {
@@ -665,8 +629,6 @@ namespace dbdescLib {
             public DataColumn COLUMN_DESCRIPTIONColumn { get { return this.columnCOLUMN_DESCRIPTION; } }
             public DataColumn IS_NULLABLEColumn { get { return this.columnIS_NULLABLE; } }
             public DataColumn ViewIdColumn { get { return this.columnViewId; } }
-            public override DataTable Clone() { ViewFieldDataTable cln = ((ViewFieldDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new ViewFieldDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ViewFieldRow(builder); }
             protected override Type GetRowType() { return typeof(ViewFieldRow); }
             internal void InitVars() {
@@ -706,8 +668,6 @@ namespace dbdescLib {
             public DataColumn VIEW_NAMEColumn { get { return this.columnVIEW_NAME; } }
             public DataColumn OBJECT_NAMEColumn { get { return this.columnOBJECT_NAME; } }
             public DataColumn OBJECT_TYPEColumn { get { return this.columnOBJECT_TYPE; } }
-            public override DataTable Clone() { VIEW_DEPENDENCIESDataTable cln = ((VIEW_DEPENDENCIESDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new VIEW_DEPENDENCIESDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new VIEW_DEPENDENCIESRow(builder); }
             protected override Type GetRowType() { return typeof(VIEW_DEPENDENCIESRow); }
             internal void InitVars() {
@@ -734,8 +694,6 @@ namespace dbdescLib {
             public DataColumn DELETEColumn { get { return this.columnDELETE; } }
             public DataColumn EXECUTEColumn { get { return this.columnEXECUTE; } }
             public DataColumn DRIColumn { get { return this.columnDRI; } }
-            public override DataTable Clone() { VIEW_PERMISSIONSDataTable cln = ((VIEW_PERMISSIONSDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new VIEW_PERMISSIONSDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new VIEW_PERMISSIONSRow(builder); }
             protected override Type GetRowType() { return typeof(VIEW_PERMISSIONSRow); }
             internal void InitVars() {
@@ -772,8 +730,6 @@ namespace dbdescLib {
             public DataColumn CREATED_DDMMMYYYYColumn { get { return this.columnCREATED_DDMMMYYYY; } }
             public DataColumn LAST_ALTERED_DDMMMYYYYColumn { get { return this.columnLAST_ALTERED_DDMMMYYYY; } }
             public DataColumn SP_DEFINITIONColumn { get { return this.columnSP_DEFINITION; } }
-            public override DataTable Clone() { SPDataTable cln = ((SPDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new SPDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SPRow(builder); }
             protected override Type GetRowType() { return typeof(SPRow); }
             internal void InitVars() {
@@ -805,8 +761,6 @@ namespace dbdescLib {
             public DataColumn SP_NAMEColumn { get { return this.columnSP_NAME; } }
             public DataColumn OBJECT_NAMEColumn { get { return this.columnOBJECT_NAME; } }
             public DataColumn OBJECT_TYPEColumn { get { return this.columnOBJECT_TYPE; } }
-            public override DataTable Clone() { SP_DEPENDENCIESDataTable cln = ((SP_DEPENDENCIESDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new SP_DEPENDENCIESDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SP_DEPENDENCIESRow(builder); }
             protected override Type GetRowType() { return typeof(SP_DEPENDENCIESRow); }
             internal void InitVars() {
@@ -833,8 +787,6 @@ namespace dbdescLib {
             public DataColumn DELETEColumn { get { return this.columnDELETE; } }
             public DataColumn EXECUTEColumn { get { return this.columnEXECUTE; } }
             public DataColumn DRIColumn { get { return this.columnDRI; } }
-            public override DataTable Clone() { SP_PERMISSIONSDataTable cln = ((SP_PERMISSIONSDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new SP_PERMISSIONSDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SP_PERMISSIONSRow(builder); }
             protected override Type GetRowType() { return typeof(SP_PERMISSIONSRow); }
             internal void InitVars() {
@@ -866,8 +818,6 @@ namespace dbdescLib {
             public DataColumn OBJECT_NAMEColumn { get { return this.columnOBJECT_NAME; } }
             public DataColumn NAMEColumn { get { return this.columnNAME; } }
             public DataColumn VALUEColumn { get { return this.columnVALUE; } }
-            public override DataTable Clone() { SP_EXTENDEDPROPERTIESDataTable cln = ((SP_EXTENDEDPROPERTIESDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new SP_EXTENDEDPROPERTIESDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SP_EXTENDEDPROPERTIESRow(builder); }
             protected override Type GetRowType() { return typeof(SP_EXTENDEDPROPERTIESRow); }
             internal void InitVars() {
@@ -892,8 +842,6 @@ namespace dbdescLib {
             public DataColumn PARAMETER_MODEColumn { get { return this.columnPARAMETER_MODE; } }
             public DataColumn LENGTHColumn { get { return this.columnLENGTH; } }
             public DataColumn PARAM_DESCRIPTIONColumn { get { return this.columnPARAM_DESCRIPTION; } }
-            public override DataTable Clone() { SP_PARAMETERSDataTable cln = ((SP_PARAMETERSDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new SP_PARAMETERSDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SP_PARAMETERSRow(builder); }
             protected override Type GetRowType() { return typeof(SP_PARAMETERSRow); }
             internal void InitVars() {
@@ -926,8 +874,6 @@ namespace dbdescLib {
             public DataColumn CREATED_DDMMMYYYYColumn { get { return this.columnCREATED_DDMMMYYYY; } }
             public DataColumn LAST_ALTERED_DDMMMYYYYColumn { get { return this.columnLAST_ALTERED_DDMMMYYYY; } }
             public DataColumn UDF_DEFINITIONColumn { get { return this.columnUDF_DEFINITION; } }
-            public override DataTable Clone() { UDFDataTable cln = ((UDFDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new UDFDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new UDFRow(builder); }
             protected override Type GetRowType() { return typeof(UDFRow); }
             internal void InitVars() {
@@ -959,8 +905,6 @@ namespace dbdescLib {
             public DataColumn UDF_NAMEColumn { get { return this.columnUDF_NAME; } }
             public DataColumn OBJECT_NAMEColumn { get { return this.columnOBJECT_NAME; } }
             public DataColumn OBJECT_TYPEColumn { get { return this.columnOBJECT_TYPE; } }
-            public override DataTable Clone() { UDF_DEPENDENCIESDataTable cln = ((UDF_DEPENDENCIESDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new UDF_DEPENDENCIESDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new UDF_DEPENDENCIESRow(builder); }
             protected override Type GetRowType() { return typeof(UDF_DEPENDENCIESRow); }
             internal void InitVars() {
@@ -987,8 +931,6 @@ namespace dbdescLib {
             public DataColumn DELETEColumn { get { return this.columnDELETE; } }
             public DataColumn EXECUTEColumn { get { return this.columnEXECUTE; } }
             public DataColumn DRIColumn { get { return this.columnDRI; } }
-            public override DataTable Clone() { UDF_PERMISSIONSDataTable cln = ((UDF_PERMISSIONSDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new UDF_PERMISSIONSDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new UDF_PERMISSIONSRow(builder); }
             protected override Type GetRowType() { return typeof(UDF_PERMISSIONSRow); }
             internal void InitVars() {
@@ -1020,8 +962,6 @@ namespace dbdescLib {
             public DataColumn OBJECT_NAMEColumn { get { return this.columnOBJECT_NAME; } }
             public DataColumn NAMEColumn { get { return this.columnNAME; } }
             public DataColumn VALUEColumn { get { return this.columnVALUE; } }
-            public override DataTable Clone() { UDF_EXTENDEDPROPERTIESDataTable cln = ((UDF_EXTENDEDPROPERTIESDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new UDF_EXTENDEDPROPERTIESDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new UDF_EXTENDEDPROPERTIESRow(builder); }
             protected override Type GetRowType() { return typeof(UDF_EXTENDEDPROPERTIESRow); }
             internal void InitVars() {
@@ -1046,8 +986,6 @@ namespace dbdescLib {
             public DataColumn PARAMETER_MODEColumn { get { return this.columnPARAMETER_MODE; } }
             public DataColumn LENGTHColumn { get { return this.columnLENGTH; } }
             public DataColumn PARAM_DESCRIPTIONColumn { get { return this.columnPARAM_DESCRIPTION; } }
-            public override DataTable Clone() { UDF_PARAMETERSDataTable cln = ((UDF_PARAMETERSDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new UDF_PARAMETERSDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new UDF_PARAMETERSRow(builder); }
             protected override Type GetRowType() { return typeof(UDF_PARAMETERSRow); }
             internal void InitVars() {
@@ -1077,8 +1015,6 @@ namespace dbdescLib {
             public DataColumn IS_NULLABLEColumn { get { return this.columnIS_NULLABLE; } }
             public DataColumn BASE_TYPEColumn { get { return this.columnBASE_TYPE; } }
             public DataColumn UDT_DESCRIPTIONColumn { get { return this.columnUDT_DESCRIPTION; } }
-            public override DataTable Clone() { UDTDataTable cln = ((UDTDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new UDTDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new UDTRow(builder); }
             protected override Type GetRowType() { return typeof(UDTRow); }
             internal void InitVars() {
@@ -1107,8 +1043,6 @@ namespace dbdescLib {
             public DataColumn LAST_ALTEREDColumn { get { return this.columnLAST_ALTERED; } }
             public DataColumn CREATED_DDMMMYYYYColumn { get { return this.columnCREATED_DDMMMYYYY; } }
             public DataColumn LAST_ALTERED_DDMMMYYYYColumn { get { return this.columnLAST_ALTERED_DDMMMYYYY; } }
-            public override DataTable Clone() { XML_SCHEMADataTable cln = ((XML_SCHEMADataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new XML_SCHEMADataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new XML_SCHEMARow(builder); }
             protected override Type GetRowType() { return typeof(XML_SCHEMARow); }
             internal void InitVars() {
@@ -1139,8 +1073,6 @@ namespace dbdescLib {
             public DataColumn DERIVATIONColumn { get { return this.columnDERIVATION; } }
             public DataColumn BASEColumn { get { return this.columnBASE; } }
             public DataColumn SCOPEColumn { get { return this.columnSCOPE; } }
-            public override DataTable Clone() { XML_SCHEMA_COMPONENTSDataTable cln = ((XML_SCHEMA_COMPONENTSDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new XML_SCHEMA_COMPONENTSDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new XML_SCHEMA_COMPONENTSRow(builder); }
             protected override Type GetRowType() { return typeof(XML_SCHEMA_COMPONENTSRow); }
             internal void InitVars() {
@@ -1165,17 +1097,7 @@ namespace dbdescLib {
             private DataColumn columnASSEMBLY_NAME, columnASSEMBLY_DESCRIPTION, columnCLR_NAME, columnPERMISSION_SET, columnCREATED, columnLAST_ALTERED, columnCREATED_DDMMMYYYY, columnLAST_ALTERED_DDMMMYYYY, columnASSEMBLY_ID;
             public AssemblyDataTable() { this.TableName = "Assembly"; this.BeginInit(); this.InitClass(); this.EndInit(); }
             internal AssemblyDataTable(DataTable table) { CopyTableSettings(this, table); }
-            public DataColumn ASSEMBLY_NAMEColumn { get { return this.columnASSEMBLY_NAME; } }
-            public DataColumn ASSEMBLY_DESCRIPTIONColumn { get { return this.columnASSEMBLY_DESCRIPTION; } }
-            public DataColumn CLR_NAMEColumn { get { return this.columnCLR_NAME; } }
-            public DataColumn PERMISSION_SETColumn { get { return this.columnPERMISSION_SET; } }
-            public DataColumn CREATEDColumn { get { return this.columnCREATED; } }
-            public DataColumn LAST_ALTEREDColumn { get { return this.columnLAST_ALTERED; } }
-            public DataColumn CREATED_DDMMMYYYYColumn { get { return this.columnCREATED_DDMMMYYYY; } }
-            public DataColumn LAST_ALTERED_DDMMMYYYYColumn { get { return this.columnLAST_ALTERED_DDMMMYYYY; } }
             public DataColumn ASSEMBLY_IDColumn { get { return this.columnASSEMBLY_ID; } }
-            public override DataTable Clone() { AssemblyDataTable cln = ((AssemblyDataTable)(base.Clone())); cln.InitVars(); return cln; }
-            protected override DataTable CreateInstance() { return new AssemblyDataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new AssemblyRow(builder); }
             protected override Type GetRowType() { return typeof(AssemblyRow); }
             internal void InitVars() {

@@ -22,7 +22,6 @@ namespace Tellavan.dbdescLib
 		}
 
 		private const string STR_D_PARAMREQUIRED = "Argument -d database_file required";
-		private const string STR_VALUEREQUIRED = "Argument {0} requires a value";
 		private const string DEFAULT_RSS_STYLESHEET = "Default";
 		private static readonly byte[] cryptoKey = Encoding.ASCII.GetBytes("dbdesc.servers.k");
 		private static readonly byte[] cryptoIV = Encoding.ASCII.GetBytes("dbdesc.servers.v");
@@ -61,12 +60,12 @@ namespace Tellavan.dbdescLib
 				if (string.Equals(args[0], engine.ToString(), StringComparison.OrdinalIgnoreCase))
 					p.dbEngine = engine;
 			}
-			p.server = p.ReadValue("-S", args);
-			p.databaseName = p.ReadValue("-d", args);
-			p.user = p.ReadValue("-U", args);
-			p.password = p.ReadValue("-P", args);
-			p.xslTemplate = p.ReadValue("-i", args);
-			p.outputFile = p.ReadValue("-o", args);
+			p.server = HelperClass.GetParam("-S", args);
+			p.databaseName = HelperClass.GetParam("-d", args);
+			p.user = HelperClass.GetParam("-U", args);
+			p.password = HelperClass.GetParam("-P", args);
+			p.xslTemplate = HelperClass.GetParam("-i", args);
+			p.outputFile = HelperClass.GetParam("-o", args);
 			p.trustedConnection = HelperClass.ExistParam("-E", args);
 			p.copyImages = HelperClass.ExistParam("-ci", args);
 			p.listServers = HelperClass.ExistParam("-Ls", args);
@@ -78,17 +77,6 @@ namespace Tellavan.dbdescLib
 			if (p.errorMessage.Length == 0 && p.databaseName.Length == 0 && !p.listServers && !p.listDatabases)
 				p.errorMessage = STR_D_PARAMREQUIRED;
 			return p;
-		}
-
-		/// <summary>
-		/// The value after an option that needs one; an option given without it is an error.
-		/// </summary>
-		private string ReadValue(string option, string[] args)
-		{
-			string value = HelperClass.GetParam(option, args);
-			if (HelperClass.ExistParam(option, args) && (value.Length == 0 || value.StartsWith("-")) && errorMessage.Length == 0)
-				errorMessage = string.Format(STR_VALUEREQUIRED, option);
-			return value;
 		}
 
 		/// <summary>

@@ -216,8 +216,6 @@ namespace Tellavan.dbdescLib
                     cnx.Open();
 
                     ds = CreateDataSet();
-                    // Child rows are added before, or without, the rows they point at.
-                    ds.EnforceConstraints = false;
                     objects2Document = new ObjectState(dbdParams.Server, dbdParams.DatabaseName).ObjectStateData;
 
                     GetDatabaseLevelInfo();
