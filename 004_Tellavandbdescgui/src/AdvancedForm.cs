@@ -857,6 +857,18 @@ namespace Tellavan.dbdesc_gui
 			//
 			InitializeComponent();
 
+			// prepare a thread to report db progress
+            this.lblInfo.HandleCreated += new EventHandler( lblInfo_HandleCreated );
+            this.exManager = new ExtendedPropertiesManager();
+		}
+
+		/// <summary>
+		/// The stored place is applied after the form's load-time auto-scaling, which would
+		/// otherwise scale the stored size again at every start.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
 			//
 			// Initialize form location and size from registry
 			//
@@ -871,10 +883,6 @@ namespace Tellavan.dbdesc_gui
 				this.Size = new Size( wl.width, wl.height );
                 this.ResumeLayout();
 			}
-
-			// prepare a thread to report db progress
-            this.lblInfo.HandleCreated += new EventHandler( lblInfo_HandleCreated );
-            this.exManager = new ExtendedPropertiesManager();
 		}
 		private Tellavan.dbdescLib.DbdescParameters dbdParams;
 		private Thread thGen;
