@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Tellavan.dbdescLib;
 using Xunit;
@@ -72,6 +73,33 @@ namespace dbdesc.Tests
         {
             string text = DocumentToPdfText(new TestEngine(Args("MySQL")));
             Assert.Matches(@"\((demo version, please register|dbdesc unregistered|dbdesc demo|unregistered version|go to registration-site.example to register|dbdesc trial version|unregistered copy)\)", text);
+        }
+
+        /// <summary>Tables enough that their sections begin at every height of a sheet.</summary>
+        private class EngineWithManyTables : TestEngine
+        {
+            internal EngineWithManyTables(params string[] args) : base(args) { }
+
+            internal override DataSet QueryDatabase(string connectionString)
+            {
+                DataSet ds = base.QueryDatabase(connectionString);
+                for (int t = 0; t < 40; t++)
+                {
+                    AddTable(ds, "Loans" + t, "A book lent to a member.");
+                    for (int f = 0; f <= t % 7; f++)
+                        AddField(ds, "Loans" + t, "column" + f, "int", 4, "NO", null);
+                }
+                return ds;
+            }
+        }
+
+        [Fact]
+        public void SectionsCrossingSheetsLeaveNoSheetWithASingleLine()
+        {
+            string[] sheets = DocumentToPdfText(new EngineWithManyTables(Args("MySQL"))).Split('\f');
+            // The last piece is what follows the last sheet's form feed; each sheet has a header and a footer line.
+            for (int i = 0; i < sheets.Length - 2; i++)
+                Assert.True(sheets[i].Split('\n').Count(l => l.Trim().Length > 0) - 2 >= 3, "sheet " + (i + 1) + ":\n" + sheets[i]);
         }
 
         /// <summary>A DataSet lacking a column the template binds.</summary>

@@ -63,12 +63,12 @@ namespace dbdesc.Tests
             return ds;
         }
 
-        private static void AddTable(DataSet ds, string name, string description)
+        internal static void AddTable(DataSet ds, string name, string description)
         {
             ds.Tables["Table"].Rows.Add(Row(ds, "Table", "TABLE_NAME", name, "TABLE_DESCRIPTION", description));
         }
 
-        private static void AddField(DataSet ds, string table, string column, string type, long length, string nullable, string description)
+        internal static void AddField(DataSet ds, string table, string column, string type, long length, string nullable, string description)
         {
             ds.Tables["Field"].Rows.Add(Row(ds, "Field", "TABLE_NAME", table, "COLUMN_NAME", column, "DATA_TYPE", type,
                 "CHARACTER_MAXIMUM_LENGTH", type == "int" ? (object)null : length, "PHYSICAL_LENGTH", length,

@@ -130,7 +130,8 @@ namespace PerpetuumSoft.Reporting.Rendering
                         y = top;
                         foreach (string line in lines[i])
                         {
-                            if (c.Kind == "Text" && y + lh > bottom) NewPage();
+                            // After a break the next control follows the last line placed on the new sheet.
+                            if (c.Kind == "Text" && y + lh > bottom) { NewPage(); top = y; height = 0; }
                             ReportControl item = new ReportControl { Kind = "Text", Text = line, Left = left + indent, Top = y, Width = cellWidth - indent, Height = lh };
                             foreach (string a in new[] { "Style", "Align" }) if (cells[i].Attr(a) != null) item.Attributes[a] = cells[i].Attr(a);
                             page.Controls.Add(item);
