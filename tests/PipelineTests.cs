@@ -99,6 +99,14 @@ namespace dbdesc.Tests
             Assert.Contains("<span class=\"sqlcomment\">--\u00a0every\u00a0customer</span>", html);
             Assert.Contains("o.note\u00a0&lt;&gt;\u00a0<span class=\"sqlstring\">'none'</span>", html);
             Assert.Contains("<span class=\"sqlkeyword\">TRIGGER</span>\u00a0TR_Orders", html);
+            Assert.Contains("<p class=\"desc\">Keeps <i>old</i> notes</p>", html);
+            // A view's trigger, after the view's own definition.
+            Assert.Matches("V_CustomerOrders</h3>(?s:.)*<h4>Trigger TR_V_CustomerOrders</h4><pre class=\"sql\"><span class=\"sqlkeyword\">CREATE</span>", html);
+            // Types: a length above 0, (max) for -1, (PREC,SCALE) where PREC is above 0, else the bare type.
+            Assert.Contains("<td>int</td>", html);
+            Assert.Contains("<td>varchar(50)</td>", html);
+            Assert.Contains("<td>decimal(8,2)</td>", html);
+            Assert.Contains("<td>nvarchar(max)</td>", html);
             Assert.Contains("<img src=\"dbdesc_images/" + ds.Tables["Database"].Rows[0]["TDMImageFile"] + "\"", html);
         }
 

@@ -14,7 +14,8 @@ namespace dbdesc.Tests
     ///
     /// Tables: Customers(id PK, name varchar 50), Orders(id PK, customer_id FK to PK_Customers,
     /// note varchar 200, trigger TR_Orders), OrderLines(order_id FK to PK_Orders, product_code FK
-    /// to the unique index UX_Products_code), Products(code char 10); view V_CustomerOrders.
+    /// to the unique index UX_Products_code, quantity decimal(8,2), remark nvarchar(max)),
+    /// Products(code char 10); view V_CustomerOrders with trigger TR_V_CustomerOrders.
     /// </summary>
     internal class TestEngine : DbBase
     {
@@ -47,6 +48,9 @@ namespace dbdesc.Tests
             AddTable(ds, "OrderLines", null);
             AddField(ds, "OrderLines", "order_id", "int", 4, "NO", null);
             AddField(ds, "OrderLines", "product_code", "char", 10, "NO", null);
+            ds.Tables["Field"].Rows.Add(Row(ds, "Field", "TABLE_NAME", "OrderLines", "COLUMN_NAME", "quantity", "DATA_TYPE", "decimal",
+                "CHARACTER_MAXIMUM_LENGTH", 0L, "PHYSICAL_LENGTH", 5L, "PREC", (byte)8, "SCALE", (byte)2, "IS_NULLABLE", "NO"));
+            AddField(ds, "OrderLines", "remark", "nvarchar", -1, "YES", null);
             AddTable(ds, "Products", null);
             AddField(ds, "Products", "code", "char", 10, "NO", null);
             ds.Tables["PrimaryKey"].Rows.Add(Row(ds, "PrimaryKey", "TABLE_NAME", "Customers", "COLUMN_NAME", "id", "CONSTRAINT_NAME", "PK_Customers"));
@@ -55,8 +59,10 @@ namespace dbdesc.Tests
             ds.Tables["ForeignKey"].Rows.Add(Row(ds, "ForeignKey", "TABLE_NAME", "Orders", "COLUMN_NAME", "customer_id", "FK_NAME", "FK_Orders_Customers", "REFERENCE", "PK_Customers"));
             ds.Tables["ForeignKey"].Rows.Add(Row(ds, "ForeignKey", "TABLE_NAME", "OrderLines", "COLUMN_NAME", "order_id", "FK_NAME", "FK_OrderLines_Orders", "REFERENCE", "PK_Orders"));
             ds.Tables["ForeignKey"].Rows.Add(Row(ds, "ForeignKey", "TABLE_NAME", "OrderLines", "COLUMN_NAME", "product_code", "FK_NAME", "FK_OrderLines_Products", "REFERENCE", "UX_Products_code"));
-            ds.Tables["Trigger"].Rows.Add(Row(ds, "Trigger", "TABLE_NAME", "Orders", "TRIGGER_NAME", "TR_Orders", "TRIGGER_TYPE", "BEFORE INSERT", "TRIGGER_DEFINITION", TriggerDefinition));
+            ds.Tables["Trigger"].Rows.Add(Row(ds, "Trigger", "TABLE_NAME", "Orders", "TRIGGER_NAME", "TR_Orders", "TRIGGER_TYPE", "BEFORE INSERT", "TRIGGER_DESCRIPTION", "Keeps <i>old</i> notes", "TRIGGER_DEFINITION", TriggerDefinition));
             ds.Tables["View"].Rows.Add(Row(ds, "View", "VIEW_NAME", "V_CustomerOrders", "VIEW_DESCRIPTION", "Orders <b>per</b> customer", "VIEW_DEFINITION", ViewDefinition));
+            ds.Tables["VIEW_TRIGGERS"].Rows.Add(Row(ds, "VIEW_TRIGGERS", "VIEW_NAME", "V_CustomerOrders", "TRIGGER_NAME", "TR_V_CustomerOrders",
+                "TRIGGER_DEFINITION", "CREATE TRIGGER TR_V_CustomerOrders INSTEAD OF INSERT ON V_CustomerOrders AS SELECT 1"));
             ds.Tables["ViewField"].Rows.Add(Row(ds, "ViewField", "VIEW_NAME", "V_CustomerOrders", "COLUMN_NAME", "name", "DATA_TYPE", "varchar"));
             ds.AcceptChanges();
             this.DataSet = ds;
@@ -71,7 +77,7 @@ namespace dbdesc.Tests
         internal static void AddField(DataSet ds, string table, string column, string type, long length, string nullable, string description)
         {
             ds.Tables["Field"].Rows.Add(Row(ds, "Field", "TABLE_NAME", table, "COLUMN_NAME", column, "DATA_TYPE", type,
-                "CHARACTER_MAXIMUM_LENGTH", type == "int" ? (object)null : length, "PHYSICAL_LENGTH", length,
+                "CHARACTER_MAXIMUM_LENGTH", type == "int" ? 0L : length, "PHYSICAL_LENGTH", length,
                 "IS_NULLABLE", nullable, "COLUMN_DESCRIPTION", description));
         }
 

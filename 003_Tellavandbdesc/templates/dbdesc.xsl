@@ -20,6 +20,9 @@
   <xsl:key name="viewfield" match="ViewField" use="VIEW_NAME"/>
   <xsl:key name="spparam" match="SP_PARAMETERS" use="OBJECT_NAME"/>
   <xsl:key name="udfparam" match="UDF_PARAMETERS" use="OBJECT_NAME"/>
+  <xsl:key name="viewtrigger" match="VIEW_TRIGGERS" use="VIEW_NAME"/>
+  <xsl:key name="xmlcomponent" match="XML_SCHEMA_COMPONENTS" use="XML_NAME"/>
+  <xsl:key name="assemblymodule" match="ASSEMBLY_MODULE" use="ASSEMBLY_ID"/>
 
   <xsl:template match="/dbdesc">
     <xsl:variable name="db" select="Database[1]"/>
@@ -46,8 +49,13 @@
         <ul>
           <xsl:if test="Table"><li><a href="#tables">Tables</a> (<xsl:value-of select="count(Table)"/>)</li></xsl:if>
           <xsl:if test="View"><li><a href="#views">Views</a> (<xsl:value-of select="count(View)"/>)</li></xsl:if>
+          <xsl:if test="MVIEW"><li><a href="#mviews">Materialized views</a> (<xsl:value-of select="count(MVIEW)"/>)</li></xsl:if>
           <xsl:if test="SP"><li><a href="#procedures">Stored procedures</a> (<xsl:value-of select="count(SP)"/>)</li></xsl:if>
+          <xsl:if test="PACKAGE"><li><a href="#packages">Packages</a> (<xsl:value-of select="count(PACKAGE)"/>)</li></xsl:if>
           <xsl:if test="UDF"><li><a href="#functions">Functions</a> (<xsl:value-of select="count(UDF)"/>)</li></xsl:if>
+          <xsl:if test="SEQUENCE"><li><a href="#sequences">Sequences</a> (<xsl:value-of select="count(SEQUENCE)"/>)</li></xsl:if>
+          <xsl:if test="XML_SCHEMA"><li><a href="#xmlschemas">XML schemas</a> (<xsl:value-of select="count(XML_SCHEMA)"/>)</li></xsl:if>
+          <xsl:if test="ASSEMBLY"><li><a href="#assemblies">Assemblies</a> (<xsl:value-of select="count(ASSEMBLY)"/>)</li></xsl:if>
         </ul>
         <xsl:if test="string($db/TDMImageFile)">
           <h2>Table dependencies</h2>
@@ -61,13 +69,33 @@
           <h2 id="views">Views</h2>
           <xsl:apply-templates select="View"/>
         </xsl:if>
+        <xsl:if test="MVIEW">
+          <h2 id="mviews">Materialized views</h2>
+          <xsl:apply-templates select="MVIEW"/>
+        </xsl:if>
         <xsl:if test="SP">
           <h2 id="procedures">Stored procedures</h2>
           <xsl:apply-templates select="SP"/>
         </xsl:if>
+        <xsl:if test="PACKAGE">
+          <h2 id="packages">Packages</h2>
+          <xsl:apply-templates select="PACKAGE"/>
+        </xsl:if>
         <xsl:if test="UDF">
           <h2 id="functions">Functions</h2>
           <xsl:apply-templates select="UDF"/>
+        </xsl:if>
+        <xsl:if test="SEQUENCE">
+          <h2 id="sequences">Sequences</h2>
+          <xsl:apply-templates select="SEQUENCE"/>
+        </xsl:if>
+        <xsl:if test="XML_SCHEMA">
+          <h2 id="xmlschemas">XML schemas</h2>
+          <xsl:apply-templates select="XML_SCHEMA"/>
+        </xsl:if>
+        <xsl:if test="ASSEMBLY">
+          <h2 id="assemblies">Assemblies</h2>
+          <xsl:apply-templates select="ASSEMBLY"/>
         </xsl:if>
       </body>
     </html>
@@ -92,8 +120,9 @@
             <td>
               <xsl:value-of select="DATA_TYPE"/>
               <xsl:choose>
-                <xsl:when test="string(CHARACTER_MAXIMUM_LENGTH)">(<xsl:value-of select="CHARACTER_MAXIMUM_LENGTH"/>)</xsl:when>
-                <xsl:when test="string(PREC) and PREC != 0">(<xsl:value-of select="PREC"/><xsl:if test="string(SCALE)">,<xsl:value-of select="SCALE"/></xsl:if>)</xsl:when>
+                <xsl:when test="CHARACTER_MAXIMUM_LENGTH > 0">(<xsl:value-of select="CHARACTER_MAXIMUM_LENGTH"/>)</xsl:when>
+                <xsl:when test="CHARACTER_MAXIMUM_LENGTH = -1">(max)</xsl:when>
+                <xsl:when test="PREC > 0">(<xsl:value-of select="PREC"/><xsl:if test="string(SCALE)">,<xsl:value-of select="SCALE"/></xsl:if>)</xsl:when>
               </xsl:choose>
             </td>
             <td><xsl:value-of select="IS_NULLABLE"/></td>
@@ -152,13 +181,16 @@
         </xsl:for-each>
       </table>
     </xsl:if>
-    <xsl:for-each select="Trigger | key('trigger', TABLE_NAME)">
-      <h4>Trigger <xsl:value-of select="TRIGGER_NAME"/>
-        <xsl:if test="string(TRIGGER_TYPE)"> (<xsl:value-of select="TRIGGER_TYPE"/>)</xsl:if></h4>
-      <xsl:apply-templates select="TRIGGER_DESCRIPTION[string(.)]" mode="desc"/>
-      <xsl:apply-templates select="TRIGGER_DEFINITION" mode="sql"/>
-    </xsl:for-each>
+    <xsl:apply-templates select="Trigger | key('trigger', TABLE_NAME)" mode="trigger"/>
     <xsl:apply-templates select="TABLE_DEFINITION" mode="sql"/>
+  </xsl:template>
+
+  <!-- A table's or a view's trigger. -->
+  <xsl:template match="*" mode="trigger">
+    <h4>Trigger <xsl:value-of select="TRIGGER_NAME"/>
+      <xsl:if test="string(TRIGGER_TYPE)"> (<xsl:value-of select="TRIGGER_TYPE"/>)</xsl:if></h4>
+    <xsl:apply-templates select="TRIGGER_DESCRIPTION[string(.)]" mode="desc"/>
+    <xsl:apply-templates select="TRIGGER_DEFINITION" mode="sql"/>
   </xsl:template>
 
   <xsl:template match="View">
@@ -178,6 +210,56 @@
       </table>
     </xsl:if>
     <xsl:apply-templates select="VIEW_DEFINITION" mode="sql"/>
+    <xsl:apply-templates select="VIEW_TRIGGERS | key('viewtrigger', VIEW_NAME)" mode="trigger"/>
+  </xsl:template>
+
+  <xsl:template match="MVIEW">
+    <h3 id="mview.{VIEW_NAME}"><xsl:value-of select="VIEW_NAME"/></h3>
+    <xsl:apply-templates select="VIEW_DESCRIPTION[string(.)]" mode="desc"/>
+    <xsl:apply-templates select="VIEW_DEFINITION" mode="sql"/>
+  </xsl:template>
+
+  <xsl:template match="PACKAGE">
+    <h3 id="package.{PACKAGE_NAME}"><xsl:value-of select="PACKAGE_NAME"/></h3>
+    <xsl:apply-templates select="PACKAGE_DESCRIPTION[string(.)]" mode="desc"/>
+    <xsl:if test="string(PACKAGE_SPECIFICATION)"><h4>Specification</h4></xsl:if>
+    <xsl:apply-templates select="PACKAGE_SPECIFICATION" mode="sql"/>
+    <xsl:if test="string(PACKAGE_DEFINITION)"><h4>Body</h4></xsl:if>
+    <xsl:apply-templates select="PACKAGE_DEFINITION" mode="sql"/>
+  </xsl:template>
+
+  <xsl:template match="SEQUENCE">
+    <h3 id="sequence.{SEQUENCE_NAME}"><xsl:value-of select="SEQUENCE_NAME"/></h3>
+    <xsl:apply-templates select="SEQUENCE_DESCRIPTION[string(.)]" mode="desc"/>
+    <xsl:apply-templates select="SEQUENCE_DEFINITION" mode="sql"/>
+  </xsl:template>
+
+  <xsl:template match="XML_SCHEMA">
+    <h3 id="xmlschema.{XML_NAME}"><xsl:value-of select="XML_NAME"/></h3>
+    <xsl:apply-templates select="XML_DESCRIPTION[string(.)]" mode="desc"/>
+    <xsl:variable name="components" select="XML_SCHEMA_COMPONENTS | key('xmlcomponent', XML_NAME)"/>
+    <xsl:if test="$components">
+      <table>
+        <tr><th>Component</th><th>Type</th><th>Base</th></tr>
+        <xsl:for-each select="$components">
+          <tr><td><xsl:value-of select="COMPONENT_NAME"/></td><td><xsl:value-of select="COMPONENT_TYPE"/></td><td><xsl:value-of select="BASE"/></td></tr>
+        </xsl:for-each>
+      </table>
+    </xsl:if>
+  </xsl:template>
+
+  <xsl:template match="ASSEMBLY">
+    <h3 id="assembly.{ASSEMBLY_NAME}"><xsl:value-of select="ASSEMBLY_NAME"/></h3>
+    <xsl:apply-templates select="ASSEMBLY_DESCRIPTION[string(.)]" mode="desc"/>
+    <xsl:variable name="modules" select="ASSEMBLY_MODULE | key('assemblymodule', ASSEMBLY_ID)"/>
+    <xsl:if test="$modules">
+      <table>
+        <tr><th>Class</th><th>Method</th><th>Execute as</th></tr>
+        <xsl:for-each select="$modules">
+          <tr><td><xsl:value-of select="CLASS"/></td><td><xsl:value-of select="METHOD"/></td><td><xsl:value-of select="EXECUTE_AS"/></td></tr>
+        </xsl:for-each>
+      </table>
+    </xsl:if>
   </xsl:template>
 
   <xsl:template match="SP">

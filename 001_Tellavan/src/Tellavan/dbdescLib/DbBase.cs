@@ -1049,7 +1049,7 @@ namespace Tellavan.dbdescLib
             this.EscapeNodes(xmlDoc.SelectNodes("dbdesc/View/VIEW_DESCRIPTION"));
             this.EscapeNodes(xmlDoc.SelectNodes("dbdesc/MVIEW/VIEW_DESCRIPTION"));
             this.EscapeNodes(xmlDoc.SelectNodes("dbdesc/SP/SP_DESCRIPTION"));
-            this.EscapeNodes(xmlDoc.SelectNodes("dbdesc/Trigger/TRIGGER_DESCRIPTION"));
+            this.EscapeNodes(xmlDoc.SelectNodes("dbdesc/Table/Trigger/TRIGGER_DESCRIPTION"));
             this.EscapeNodes(xmlDoc.SelectNodes("dbdesc/UDF/UDF_DESCRIPTION"));
             this.EscapeNodes(xmlDoc.SelectNodes("dbdesc/XML_SCHEMA/XML_DESCRIPTION"));
             this.EscapeNodes(xmlDoc.SelectNodes("dbdesc/ASSEMBLY/ASSEMBLY_DESCRIPTION"));

@@ -52,7 +52,8 @@ namespace Tellavan.dbdescLib
         /// {0}: the owner's name column, {1}: the type codes, {2}: length, {3}: description.
         /// </summary>
         private const string SQL_FIELDS = "SELECT " + OBJECT_NAME + " AS {0}, c.name AS COLUMN_NAME, TYPE_NAME(c.user_type_id) AS DATA_TYPE, {2} AS CHARACTER_MAXIMUM_LENGTH, " +
-            "CAST(CASE WHEN c.max_length = -1 THEN 8000 ELSE c.max_length END AS bigint) AS PHYSICAL_LENGTH, c.precision AS PREC, c.scale AS SCALE, {3} AS COLUMN_DESCRIPTION, " +
+            "CAST(CASE WHEN c.max_length = -1 THEN 8000 ELSE c.max_length END AS bigint) AS PHYSICAL_LENGTH, CASE WHEN TYPE_NAME(c.user_type_id) IN ('decimal','numeric') THEN c.precision ELSE 0 END AS PREC, " +
+            "CASE WHEN TYPE_NAME(c.user_type_id) IN ('decimal','numeric') THEN c.scale ELSE 0 END AS SCALE, {3} AS COLUMN_DESCRIPTION, " +
             "OBJECT_DEFINITION(c.default_object_id) AS COLUMN_DEFAULT, CASE c.is_nullable WHEN 1 THEN 'YES' ELSE 'NO' END AS IS_NULLABLE " +
             "FROM sys.columns c JOIN sys.objects o ON o.object_id = c.object_id WHERE o.type IN ({1})" + USER_OBJECTS + " ORDER BY 1, c.column_id";
 
