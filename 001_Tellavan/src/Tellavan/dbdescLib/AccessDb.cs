@@ -250,8 +250,8 @@ namespace Tellavan.dbdescLib
 
                         // The first loop assumes GetViews and GetStoredProcedures created
                         // VIEW_ELEMENT and SP_ELEMENT rows keyed by name; Rows.Contains requires a
-                        // primary key on those tables. If neither matches, viewType keeps the
-                        // value from the previous row rather than being reset.
+                        // primary key on those tables. If neither matches, the type is empty.
+                        viewType = string.Empty;
                         if (ds.Tables[VIEW_ELEMENT].Rows.Contains(viewName))
                             viewType = "VIEW";
                         else if (ds.Tables[SP_ELEMENT].Rows.Contains(viewName))
@@ -284,8 +284,9 @@ namespace Tellavan.dbdescLib
                                 viewName = (string)ds.Tables[SP_DEPENDENCIES_ELEMENT].Rows[i]["OBJECT_NAME"];
 
                                 // Tables are checked before views and procedures, so a name
-                                // present in more than one list is labelled by the first match. As
-                                // above, viewType is not reset between rows.
+                                // present in more than one list is labelled by the first match, and a
+                                // name in none of them gets an empty type.
+                                viewType = string.Empty;
                                 if (ds.Tables[TABLE_ELEMENT].Rows.Contains(viewName))
                                     viewType = "TABLE";
                                 else if (ds.Tables[VIEW_ELEMENT].Rows.Contains(viewName))
@@ -379,6 +380,7 @@ namespace Tellavan.dbdescLib
                     // Jet 
                     if (ex.ErrorCode == -2147467259)
                         continue;
+                    throw;
                 }
 
                 // The provider type list does not depend on the table, yet it is reloaded on every
@@ -441,6 +443,7 @@ namespace Tellavan.dbdescLib
                     // Jet 
                     if (ex.ErrorCode == -2147467259)
                         continue;
+                    throw;
                 }
 
                 if (dtPrimaryKeys != null && dtPrimaryKeys.Rows.Count > 0)
@@ -471,9 +474,6 @@ namespace Tellavan.dbdescLib
 
             foreach (DataRow dr in ds.Tables[TABLE_ELEMENT].Rows)
             {
-                // dtForeignKeys is not cleared at the start of each iteration, unlike
-                // dtPrimaryKeys in GetPK, so after a swallowed non-matching exception the previous
-                // table's rows are processed again.
                 restrictions[2] = dr["TABLE_NAME"].ToString();
                 try
                 {
@@ -484,6 +484,7 @@ namespace Tellavan.dbdescLib
                     // Jet 
                     if (ex.ErrorCode == -2147467259)
                         continue;
+                    throw;
                 }
 
                 if (dtForeignKeys != null && dtForeignKeys.Rows.Count > 0)
@@ -705,9 +706,9 @@ namespace Tellavan.dbdescLib
             string cn2007 = @"Provider=Microsoft.ACE.OLEDB.12.0;Jet OLEDB:Database Password=<adminpassword>;Data Source=";
 
             string databaseFilename = args.DatabaseName;
-            // Only names ending in "accdb" use the ACE 12.0 provider; .mdb and .mde files use Jet
-            // 4.0. The check is case-sensitive, so ".ACCDB" falls back to Jet.
-            string accessConnection = databaseFilename.EndsWith("accdb") ? cn2007 : cn;
+            // Only names ending in "accdb", in any case, use the ACE 12.0 provider; .mdb and .mde
+            // files use Jet 4.0.
+            string accessConnection = databaseFilename.EndsWith("accdb", StringComparison.OrdinalIgnoreCase) ? cn2007 : cn;
             System.Text.StringBuilder sb = new System.Text.StringBuilder(accessConnection);
 
 
@@ -740,11 +741,13 @@ namespace Tellavan.dbdescLib
                 {
                     sb.AppendFormat("User ID={0};", args.User);
                     // With workgroup security the database-password placeholder is removed and the
-                    // password is sent as the user's Password. If User is empty, the
-                    // "<adminpassword>" placeholder stays in the string as literal text.
+                    // password is sent as the user's Password. If User is empty, the password is
+                    // the database password, as without a workgroup file.
                     sb.Replace("Jet OLEDB:Database Password=<adminpassword>;", String.Empty); // Remove the adminpass string.
                     sb.AppendFormat("Password={0};", args.Password);
                 }
+                else
+                    sb.Replace("<adminpassword>", args.Password);
             }
             else
             {

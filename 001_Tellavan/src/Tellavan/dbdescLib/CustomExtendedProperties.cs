@@ -22,9 +22,6 @@ namespace Tellavan.dbdescLib
 
 		public ArrayList GetExtendedPropertiesList()
 		{
-			// This local constant hides the class field of the same name, so the list comes back
-			// without ORDER BY and in no guaranteed order.
-			const string SQL_GET_EX_DEFINTIIONS	= @"SELECT NAME FROM EXDEF";
 			ArrayList exPropList = new ArrayList();
 			using (FbConnection conn = new FbConnection(this.connectionString))
 			{

@@ -325,7 +325,7 @@ namespace Tellavan.dbdescLib
 
 
 
-            if (this.dbdParams.ReportEngine == DbdescParameters.ReportEngines.XmlTransform)
+            if (this.dbdParams.ReportEngine == DbdescParameters.ReportEngines.XmlTransform || this.dbdParams.ReportEngine == DbdescParameters.ReportEngines.Both)
             {
 
                 DbBase.Report("Transforming data and writing output file...");
@@ -347,7 +347,7 @@ namespace Tellavan.dbdescLib
                 }
                 this.ProcessDataSet(dsOut, xmlFile, this.dbdParams.XslTemplate, htmlFile);
             }
-            else
+            if (this.dbdParams.ReportEngine != DbdescParameters.ReportEngines.XmlTransform)
             {
                 // The report path adds columns and relations to the dataset, so it works on a copy
                 // and dsOut is left unchanged.

@@ -12,7 +12,7 @@ namespace Tellavan.dbdescLib
 	public class DbdescParameters
 	{
 		/// <summary>
-		/// XmlTransform writes XML/HTML through ProcessDataSet; RSS renders the report (ShowRSS).
+		/// XmlTransform writes XML/HTML through ProcessDataSet; RSS renders the report (ShowRSS); Both does both.
 		/// </summary>
 		public enum ReportEngines
 		{

@@ -193,6 +193,8 @@ namespace Tellavan.dbdescLib
 			// Height adds one row for the title band, since p1.Y already includes rowGap above the
 			// first table row.
 			imgSize = new SizeF(p3.X + (tables.Count * colGap) + MARGIN, p1.Y + (tables.Count * rowGap) + MARGIN);
+			g.Dispose();
+			img.Dispose();
 		}
 		private void RenderMatrix()
 		{
@@ -271,8 +273,8 @@ namespace Tellavan.dbdescLib
 			}
 
 			fileName = Path.GetTempFileName();
-			// Only the name changes; the empty .tmp file created by GetTempFileName is left in
-			// place.
+			// Only the name is kept; the empty .tmp file created by GetTempFileName is deleted.
+			File.Delete(fileName);
 			fileName = fileName.Replace(".tmp", ".png");
 			img.Save(fileName, ImageFormat.Png);
 			img.Dispose();

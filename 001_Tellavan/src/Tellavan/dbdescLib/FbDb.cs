@@ -422,14 +422,7 @@ namespace Tellavan.dbdescLib
             ds.EnforceConstraints = false;
             da.Fill(ds, DbBase.IX_ELEMENT);
             RemoveObjectsFromTable(ref ds, IX_ELEMENT, "TableId");
-            try
-            {
-                ds.EnforceConstraints = true;
-            }
-            catch (Exception)
-            {
-                ds.WriteXml(@"C:\out.xml");
-            }
+            ds.EnforceConstraints = true;
         }
 
         private void GetTriggers()
@@ -446,8 +439,9 @@ namespace Tellavan.dbdescLib
             }
             catch (Exception)
             {
-                ds.WriteXml(@"C:\out.xml");
-                ds.Tables.Remove(DbBase.TRIGGER_ELEMENT);
+                // Triggers that break the constraints are left out, and the rest is documented.
+                ds.Tables[DbBase.TRIGGER_ELEMENT].Clear();
+                ds.EnforceConstraints = true;
             }
             for (int i = 0; i < ds.Tables[DbBase.TRIGGER_ELEMENT].Rows.Count; i++)
             {
@@ -839,9 +833,9 @@ namespace Tellavan.dbdescLib
         }
         
         /// <summary>
-        /// Builds a DECLARE EXTERNAL FUNCTION text for each function. Parameter row 0 supplies the
-        /// RETURNS type and mechanism, and rows from index 1 supply the argument list, each
-        /// followed by ", ".
+        /// Builds a DECLARE EXTERNAL FUNCTION text for each function. Of that function's own
+        /// parameter rows, row 0 supplies the RETURNS type and mechanism, and rows from index 1
+        /// supply the argument list, each followed by ", ".
         /// </summary>
         private void BuildUDF_Definitions()
         {
@@ -853,15 +847,15 @@ namespace Tellavan.dbdescLib
                 sb.Append("DECLARE EXTERNAL FUNCTION \"");
                 sb.Append(ds.Tables[DbBase.UDF_ELEMENT].Rows[i]["UDF_NAME"] + "\"");
                 sb.Append(Environment.NewLine);
-                for (int j = 1; j < ds.Tables[DbBase.UDF_PARAMETER_ELEMENT].Rows.Count; j++)
+                for (int j = 1; j < ds.Tables[DbBase.UDF_PARAMETER_ELEMENT].DefaultView.Count; j++)
                 {
-                    sb.Append(ds.Tables[DbBase.UDF_PARAMETER_ELEMENT].Rows[j]["FIELD_TYPE"] + ", ");
+                    sb.Append(ds.Tables[DbBase.UDF_PARAMETER_ELEMENT].DefaultView[j]["FIELD_TYPE"] + ", ");
                 }
                 sb.Append(Environment.NewLine);
                 sb.Append("RETURNS ");
-                sb.Append(ds.Tables[DbBase.UDF_PARAMETER_ELEMENT].Rows[0]["FIELD_TYPE"]);
+                sb.Append(ds.Tables[DbBase.UDF_PARAMETER_ELEMENT].DefaultView[0]["FIELD_TYPE"]);
                 sb.Append(" ");
-                sb.Append(ds.Tables[DbBase.UDF_PARAMETER_ELEMENT].Rows[0]["MECHANISM"]);
+                sb.Append(ds.Tables[DbBase.UDF_PARAMETER_ELEMENT].DefaultView[0]["MECHANISM"]);
                 sb.Append(Environment.NewLine);
                 sb.Append("ENTRY_POINT '");
                 sb.Append(ds.Tables[DbBase.UDF_ELEMENT].Rows[i]["ENTRYPOINT"]);

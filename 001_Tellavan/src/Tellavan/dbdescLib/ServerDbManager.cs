@@ -45,10 +45,8 @@ namespace Tellavan.dbdescLib
                 conn.Close();
             }
 
-            // The stored name must equal the trimmed input ignoring case; an input with
-            // surrounding spaces never matches, so callers trimming elsewhere still get false
-            // here.
-            return (val != null && val != DBNull.Value && String.Equals(val.ToString(), server, StringComparison.OrdinalIgnoreCase));
+            // The stored name must equal the trimmed input ignoring case.
+            return (val != null && val != DBNull.Value && String.Equals(val.ToString(), server.Trim(), StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
@@ -101,7 +99,7 @@ namespace Tellavan.dbdescLib
                         // skipped.
                         if (! ExistServer(engine, serverList[i]))
                         {
-                            cmd.Parameters["@pServer"].Value = serverList[i];
+                            cmd.Parameters["@pServer"].Value = serverList[i].Trim();
 
                             cmd.ExecuteNonQuery();
                         }
@@ -124,8 +122,7 @@ namespace Tellavan.dbdescLib
             // caller's casing so the stored name reads as entered.
             string defEstacion = (exists ? server.Trim().ToUpperInvariant() : server.Trim());
 
-            // Firebird errors are swallowed, so a failed save leaves the previous credentials and
-            // the caller is not told.
+            // Firebird errors reach the caller as an ApplicationException, as in the engines.
             try
             {
                 using (FbConnection conn = new FbConnection(connectionString))
@@ -150,8 +147,9 @@ namespace Tellavan.dbdescLib
                     conn.Close();
                 }
             }
-            catch (FbException)
+            catch (FbException ex)
             {
+                throw new ApplicationException(ex.Message, ex);
             }
         }
 
