@@ -1473,6 +1473,9 @@ namespace Tellavan.dbdesc_gui
 			fillingGrid = true;
 			string objectDescriptionValue = null;
 			for ( int i = 0; i < table.Rows.Count; i++ ) {
+				// Rows without id are not in the grid, as in the fill.
+				if ( table.Rows[i]["id"] == DBNull.Value )
+					continue;
 				DataRow row = this.FindRow( Convert.ToInt32( table.Rows[i]["id"] ) );
 				if ( row != null ) {
 					objectDescriptionValue = table.Rows[i]["description"] != DBNull.Value ? (string) table.Rows[i]["description"] : null;
@@ -1694,10 +1697,15 @@ namespace Tellavan.dbdesc_gui
 		/// <summary>
 		/// FillComboList raises this before the form is activated. Only currentProperty is recorded
 		/// then, and retrieval later uses it. After activation the grid's descriptions are reloaded
-		/// for the new property.
+		/// for the new property. While retrieval still runs, the choice is refused, as RefreshGrid
+		/// refuses a refresh, and the combo box shows currentProperty again.
 		/// </summary>
 		private void cmbSelectedProperty_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if ( this.thGen != null && this.thGen.IsAlive ) {
+				cmbSelectedProperty.SelectedIndex = cmbSelectedProperty.Items.IndexOf( currentProperty );
+				return;
+			}
 			this.Cursor = Cursors.WaitCursor;
 			// Unchecking the filter first brings back rows hidden under the previous property's
 			// descriptions.
