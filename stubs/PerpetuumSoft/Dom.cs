@@ -1,6 +1,6 @@
 // Stands in for PerpetuumSoft's report object model (PerpetuumSoft.Reporting.DOM): a template or a
 // rendered document, its pages and controls, and its style sheet, read from and written to the
-// stand-in's own XML (root <Report>, see 001_Tellavan/resources/dbdesc.rst).
+// stand-in's own XML (root <Report>, see dbdescLib/resources/dbdesc.rst).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
