@@ -15,7 +15,7 @@ namespace Tellavan.dbdescLib
     public sealed class AccessDb : DbBase, IDbEngine
     {
 
-        private Hashtable slqTable;
+        private Hashtable sqlTable;
         private OleDbConnection cnx = null;
         private DataSet ds = null;
         private object[] restrictions = null;
@@ -24,7 +24,7 @@ namespace Tellavan.dbdescLib
 
         public AccessDb(DbdescParameters dbdParams)
         {
-            slqTable = HelperClass.GetSQLTable("Access");
+            sqlTable = HelperClass.GetSQLTable("Access");
             this.dbdParams = dbdParams;
         }
 
@@ -555,7 +555,7 @@ namespace Tellavan.dbdescLib
                 // dataset's keys or relations do not abort loading; it is never turned back on in
                 // this class.
                 ds.EnforceConstraints = false;
-                OleDbDataAdapter da = new OleDbDataAdapter((string)slqTable["SQL_GETTABLE_DEPENDENCIES"], cnx);
+                OleDbDataAdapter da = new OleDbDataAdapter((string)sqlTable["SQL_GETTABLE_DEPENDENCIES"], cnx);
                 da.Fill(ds, TABLE_DEPENDENCIES_ELEMENT);
             }
             catch (OleDbException)
@@ -606,7 +606,7 @@ namespace Tellavan.dbdescLib
         {
             try
             {
-                OleDbDataAdapter da = new OleDbDataAdapter((string)slqTable["SQL_GETVIEWS_TABLES"], cnx);
+                OleDbDataAdapter da = new OleDbDataAdapter((string)sqlTable["SQL_GETVIEWS_TABLES"], cnx);
                 da.Fill(ds, VIEW_DEPENDENCIES_ELEMENT);
 
                 string etiquetaTipo = string.Empty;
@@ -686,7 +686,7 @@ namespace Tellavan.dbdescLib
             Report(STR_RPT_DOCUMENTINGSPDEPENDENCIES);
             try
             {
-                OleDbDataAdapter da = new OleDbDataAdapter((string)slqTable["SQL_GETSPS_DEPENDENCIES"], cnx);
+                OleDbDataAdapter da = new OleDbDataAdapter((string)sqlTable["SQL_GETSPS_DEPENDENCIES"], cnx);
                 da.Fill(ds, SP_DEPENDENCIES_ELEMENT);
             }
             catch (OleDbException)

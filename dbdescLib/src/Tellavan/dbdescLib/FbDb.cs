@@ -39,13 +39,13 @@ namespace Tellavan.dbdescLib
         DataSet ds;
         FbConnection cnx;
 
-        private Hashtable slqTable;
+        private Hashtable sqlTable;
 
         public FbDb(DbdescParameters dbdParams)
         {
             // The first two letters of the type name ("Fb") choose which set of SQL statements
             // this engine loads, so renaming the class changes which queries are used.
-            slqTable = HelperClass.GetSQLTable(this.GetType().Name.Substring(0, 2));
+            sqlTable = HelperClass.GetSQLTable(this.GetType().Name.Substring(0, 2));
             this.dbdParams = dbdParams;
         }
 
@@ -83,7 +83,7 @@ namespace Tellavan.dbdescLib
                     cnx.Open();
 
                     DataSet ds = new DataSet();
-                    string sql = string.Format((string)slqTable["SQL_O_GETFIELDS"], parentId);
+                    string sql = string.Format((string)sqlTable["SQL_O_GETFIELDS"], parentId);
 
                     FbDataAdapter da = new FbDataAdapter(sql, cnx);
                     da.Fill(ds, "Columns");
@@ -125,7 +125,7 @@ namespace Tellavan.dbdescLib
                 DataSet ds = new DataSet();
                 string sql = string.Empty;
                 
-                FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_O_GETTABLES"], cnx);
+                FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_O_GETTABLES"], cnx);
                 da.Fill(ds, "Tables");
 
                 ds.Tables["Tables"].Columns.Add("schema", typeof(string), "");
@@ -138,7 +138,7 @@ namespace Tellavan.dbdescLib
 
                 try
                 {
-                    sql = (string)slqTable["SQL_U_COLUMNS"];
+                    sql = (string)sqlTable["SQL_U_COLUMNS"];
                     sql = string.Format(sql, extendedPropertyName);
                     using (FbCommand cmd = new FbCommand(sql, cnx))
                     {
@@ -187,7 +187,7 @@ namespace Tellavan.dbdescLib
 
                 cnx.Open();
 
-                FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_O_GETVIEWS"], cnx);
+                FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_O_GETVIEWS"], cnx);
                 da.Fill(ds, "Views");
 
                 cnx.Close();
@@ -214,7 +214,7 @@ namespace Tellavan.dbdescLib
 
                 cnx.Open();
                 DataSet ds = new DataSet();
-                FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_O_GETSPS"], cnx);
+                FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_O_GETSPS"], cnx);
                 da.Fill(ds, "Stored procedures");
 
                 cnx.Close();
@@ -270,7 +270,7 @@ namespace Tellavan.dbdescLib
 
         private void GetDatabaseLevelInfo()
         {
-            using (FbCommand cmd = new FbCommand((string)slqTable["SQL_GETDBDESCRIPTION"], cnx))
+            using (FbCommand cmd = new FbCommand((string)sqlTable["SQL_GETDBDESCRIPTION"], cnx))
             {
                 object oDesc = cmd.ExecuteScalar();
                 if (oDesc != System.DBNull.Value)
@@ -287,7 +287,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGTABLES);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETTABLES"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETTABLES"], cnx);
             da.Fill(ds, DbBase.TABLE_ELEMENT);
             RemoveObjectsFromTable(ref ds, DbBase.TABLE_ELEMENT, "ObjectId");
         }
@@ -296,7 +296,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGFIELDS);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETFIELDS"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETFIELDS"], cnx);
             ds.Tables[DbBase.FIELD_ELEMENT].Columns.Add("FTYPE");
             ds.Tables[DbBase.FIELD_ELEMENT].Columns.Add("FSUBTYPE");
             // Constraints are off while filling because field rows point at tables. Rows for
@@ -396,7 +396,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGPK);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETPK"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETPK"], cnx);
             ds.EnforceConstraints = false;
             da.Fill(ds, DbBase.PK_ELEMENT);
             RemoveObjectsFromTable(ref ds, DbBase.PK_ELEMENT, "TableId");
@@ -407,7 +407,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGFK);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETFK"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETFK"], cnx);
             ds.EnforceConstraints = false;
             da.Fill(ds, DbBase.FK_ELEMENT);
             RemoveObjectsFromTable(ref ds, DbBase.FK_ELEMENT, "TableId");
@@ -418,7 +418,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGIX);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETINDEXEDFIELDS"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETINDEXEDFIELDS"], cnx);
             ds.EnforceConstraints = false;
             da.Fill(ds, DbBase.IX_ELEMENT);
             RemoveObjectsFromTable(ref ds, IX_ELEMENT, "TableId");
@@ -429,7 +429,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGTRIGGERS);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETTRIGGERS"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETTRIGGERS"], cnx);
             ds.EnforceConstraints = false;
             da.Fill(ds, DbBase.TRIGGER_ELEMENT);
             RemoveObjectsFromTable(ref ds, TRIGGER_ELEMENT, "TableId");
@@ -478,7 +478,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGCK);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETCK"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETCK"], cnx);
             ds.EnforceConstraints = false;
             da.Fill(ds, DbBase.CK_ELEMENT);
             RemoveObjectsFromTable(ref ds, CK_ELEMENT, "TableId");
@@ -489,7 +489,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGTABLESDEPENDENCIES);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETABLES_DEPENDENCIES"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETABLES_DEPENDENCIES"], cnx);
             ds.EnforceConstraints = false;
             da.Fill(ds, DbBase.TABLE_DEPENDENCIES_ELEMENT);
 
@@ -513,7 +513,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGVIEWS);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETVIEWS"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETVIEWS"], cnx);
 
             da.Fill(ds, DbBase.VIEW_ELEMENT);
             ds.Tables[DbBase.VIEW_ELEMENT].Columns.Add("ObjectId");
@@ -534,7 +534,7 @@ namespace Tellavan.dbdescLib
             ds.Tables[DbBase.VIEWFIELD_ELEMENT].Columns.Add("FTYPE");
             ds.Tables[DbBase.VIEWFIELD_ELEMENT].Columns.Add("FSUBTYPE");
 
-            FbCommand cmd = new FbCommand((string)slqTable["SQL_GETVIEWFIELDS"], cnx);
+            FbCommand cmd = new FbCommand((string)sqlTable["SQL_GETVIEWFIELDS"], cnx);
             // One command is reused for every view, with only the parameter value changing per
             // iteration.
             cmd.Parameters.Add("@pViewName", string.Empty);
@@ -586,7 +586,7 @@ namespace Tellavan.dbdescLib
         private void GetViewDependencies()
         {
             string table_type = string.Empty;
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETVIEWS_TABLES"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETVIEWS_TABLES"], cnx);
             da.Fill(ds, DbBase.VIEW_DEPENDENCIES_ELEMENT);
             table_type = string.Empty;
             for (int i = 0; i < ds.Tables[DbBase.VIEW_DEPENDENCIES_ELEMENT].Rows.Count; i++)
@@ -610,20 +610,20 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGSP);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETSPS"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETSPS"], cnx);
             da.Fill(ds, DbBase.SP_ELEMENT);
             RemoveObjectsFromTable(ref ds, DbBase.SP_ELEMENT, "ObjectId");
         }
 
         private void GetSpDependencies()
         {
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETSPS_DEPENDENCIES"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETSPS_DEPENDENCIES"], cnx);
             da.Fill(ds, DbBase.SP_DEPENDENCIES_ELEMENT);
         }
 
         private void GetUDF()
         {
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETUDF"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETUDF"], cnx);
             da.Fill(ds, DbBase.UDF_ELEMENT);
         }
 
@@ -631,7 +631,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGUDF);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETUDF_PARAMETERS"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETUDF_PARAMETERS"], cnx);
             da.Fill(ds, DbBase.UDF_PARAMETER_ELEMENT);
         }
 
@@ -639,7 +639,7 @@ namespace Tellavan.dbdescLib
         {
             DbBase.Report(DbBase.STR_RPT_DOCUMENTINGUDT);
 
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETUDT"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETUDT"], cnx);
             //LENGTH is reserved because must be renamed to FIELD_LENGTH
             ds.Tables[DbBase.UDT_ELEMENT].Columns["LENGTH"].ColumnName = "FIELD_LENGTH";
             // Fill matches result columns to table columns by name. The schema column therefore
@@ -651,7 +651,7 @@ namespace Tellavan.dbdescLib
 
         private void GetGenerators()
         {
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETGENERATORS"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETGENERATORS"], cnx);
             da.Fill(ds, DbBase.GEN_ELEMENT);
             // The primary key on GEN_NAME is what lets Rows.Contains look up generators by name
             // when procedure dependencies are typed.
@@ -660,7 +660,7 @@ namespace Tellavan.dbdescLib
 
         private void GetUsers()
         {
-            FbDataAdapter da = new FbDataAdapter((string)slqTable["SQL_GETROLES"], cnx);
+            FbDataAdapter da = new FbDataAdapter((string)sqlTable["SQL_GETROLES"], cnx);
             da.Fill(ds, DbBase.ROLE_ELEMENT);
         }
 

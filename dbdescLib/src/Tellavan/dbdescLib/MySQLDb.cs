@@ -17,7 +17,7 @@ namespace Tellavan.dbdescLib
         #region Private Class Members
 
         private MySqlConnection cnx; //SQL Connection...
-        private Hashtable slqTable;  //Hash with MySQL SQLs Queries...
+        private Hashtable sqlTable;  //Hash with MySQL SQLs Queries...
         private DataSet ds;
 
         #endregion Private Class Members
@@ -31,7 +31,7 @@ namespace Tellavan.dbdescLib
         public MySQLDb(DbdescParameters dbdParams)
         {
             //Initialize hash table...
-            slqTable = HelperClass.GetSQLTable("MySQL");
+            sqlTable = HelperClass.GetSQLTable("MySQL");
             this.dbdParams = dbdParams;
         }
 
@@ -255,7 +255,7 @@ namespace Tellavan.dbdescLib
         private void GetTables()
         {
             //Build query statement...
-            String SQLStr = string.Format((string)slqTable["SQL_GETTABLES"], this.dbdParams.DatabaseName);
+            String SQLStr = string.Format((string)sqlTable["SQL_GETTABLES"], this.dbdParams.DatabaseName);
 
             Report(STR_RPT_DOCUMENTINGTABLES);
 
@@ -304,7 +304,7 @@ namespace Tellavan.dbdescLib
             for (int i = 0; i < ds.Tables[TABLE_ELEMENT].Rows.Count; i++)
             {
                 String tableName = ds.Tables[TABLE_ELEMENT].Rows[i]["TABLE_NAME"].ToString();
-                String tabSQL = string.Format((string)slqTable["SQL_GETFIELDS"], this.dbdParams.DatabaseName, tableName);
+                String tabSQL = string.Format((string)sqlTable["SQL_GETFIELDS"], this.dbdParams.DatabaseName, tableName);
 
                 using (MySqlCommand com = new MySqlCommand(tabSQL, cnx))
                 {
@@ -350,7 +350,7 @@ namespace Tellavan.dbdescLib
             for (int i = 0; i < ds.Tables[TABLE_ELEMENT].Rows.Count; i++)
             {
                 String tableName = ds.Tables[TABLE_ELEMENT].Rows[i]["TABLE_NAME"].ToString();
-                String tabSQL = string.Format((string)slqTable["SQL_GETIX"], tableName, this.dbdParams.DatabaseName);
+                String tabSQL = string.Format((string)sqlTable["SQL_GETIX"], tableName, this.dbdParams.DatabaseName);
 
                 using (MySqlCommand com = new MySqlCommand(tabSQL, cnx))
                 {
@@ -401,7 +401,7 @@ namespace Tellavan.dbdescLib
             for (int i = 0; i < ds.Tables[TABLE_ELEMENT].Rows.Count; i++)
             {
                 string tableName = ds.Tables[TABLE_ELEMENT].Rows[i]["TABLE_NAME"].ToString();
-                string tabSQL = string.Format((string)slqTable["SQL_GETFK"], this.dbdParams.DatabaseName, tableName);
+                string tabSQL = string.Format((string)sqlTable["SQL_GETFK"], this.dbdParams.DatabaseName, tableName);
 
                 using (MySqlCommand com = new MySqlCommand(tabSQL, cnx))
                 {
@@ -437,7 +437,7 @@ namespace Tellavan.dbdescLib
             for (int i = 0; i < ds.Tables[TABLE_ELEMENT].Rows.Count; i++)
             {
                 String tableName = ds.Tables[TABLE_ELEMENT].Rows[i]["TABLE_NAME"].ToString();
-                String tabSQL = string.Format((string)slqTable["SQL_GETTRIGGERS"], this.dbdParams.DatabaseName, tableName);
+                String tabSQL = string.Format((string)sqlTable["SQL_GETTRIGGERS"], this.dbdParams.DatabaseName, tableName);
 
                 using (MySqlCommand com = new MySqlCommand(tabSQL, cnx))
                 {
@@ -487,7 +487,7 @@ namespace Tellavan.dbdescLib
                 string tableName = ds.Tables[TABLE_ELEMENT].Rows[i]["TABLE_NAME"].ToString();
                 // Only the table name is formatted into the query, so it runs against the
                 // connection's current database.
-                string sql = string.Format((string)slqTable["SQL_GETTABLESDEFINITION"], tableName);
+                string sql = string.Format((string)sqlTable["SQL_GETTABLESDEFINITION"], tableName);
 
                 using (MySqlCommand com = new MySqlCommand(sql, cnx))
                 {
@@ -514,7 +514,7 @@ namespace Tellavan.dbdescLib
         private void GetViews()
         {
             //Build query statement...
-            String SQLStr = string.Format((string)slqTable["SQL_GETVIEWS"], this.dbdParams.DatabaseName);
+            String SQLStr = string.Format((string)sqlTable["SQL_GETVIEWS"], this.dbdParams.DatabaseName);
 
             Report(STR_RPT_DOCUMENTINGVIEWS);
 
@@ -563,7 +563,7 @@ namespace Tellavan.dbdescLib
             {
                 string tableName = ds.Tables[VIEW_ELEMENT].Rows[i]["VIEW_NAME"].ToString();
                 // Views use the same definition query as tables, and read the same column 1.
-                string sql = string.Format((string)slqTable["SQL_GETTABLESDEFINITION"], tableName);
+                string sql = string.Format((string)sqlTable["SQL_GETTABLESDEFINITION"], tableName);
 
                 using (MySqlCommand com = new MySqlCommand(sql, cnx))
                 {
@@ -592,7 +592,7 @@ namespace Tellavan.dbdescLib
             for (int i = 0; i < ds.Tables[VIEW_ELEMENT].Rows.Count; i++)
             {
                 string viewName = ds.Tables[VIEW_ELEMENT].Rows[i]["VIEW_NAME"].ToString();
-                string tabSQL = string.Format((string)slqTable["SQL_GETVIEWFIELDS"], this.dbdParams.DatabaseName, viewName);
+                string tabSQL = string.Format((string)sqlTable["SQL_GETVIEWFIELDS"], this.dbdParams.DatabaseName, viewName);
 
                 using (MySqlCommand com = new MySqlCommand(tabSQL, cnx))
                 {
@@ -624,7 +624,7 @@ namespace Tellavan.dbdescLib
         private void GetProcedures(string prefix, string targetTable)
         {
             //Build query statement...
-            String SQLStr = string.Format((string)slqTable[string.Format("SQL_GET{0}S", prefix)], this.dbdParams.DatabaseName);
+            String SQLStr = string.Format((string)sqlTable[string.Format("SQL_GET{0}S", prefix)], this.dbdParams.DatabaseName);
 
             //Get new id column ready as we know that it HAS to be there...
             ds.Tables[targetTable].Columns.Add(new DataColumn("ObjectId", System.Type.GetType("System.Int32")));
@@ -680,7 +680,7 @@ namespace Tellavan.dbdescLib
             Report(STR_RPT_DOCUMENTINGSPPARAMETERS);
 
             //Prepare command...
-            MySqlCommand com = new MySqlCommand(string.Format((string)slqTable["SQL_GETSPS_PARAMETERS"],
+            MySqlCommand com = new MySqlCommand(string.Format((string)sqlTable["SQL_GETSPS_PARAMETERS"],
                 dbdParams.DatabaseName), cnx);
             // The command timeout is set equal to the connection timeout.
             com.CommandTimeout = cnx.ConnectionTimeout;
@@ -910,7 +910,7 @@ namespace Tellavan.dbdescLib
                 ds.CaseSensitive = true; //Table names are case sensitive
 
                 //Tables...
-                SQLStr = (string)slqTable["SQL_O_GETTABLES"];
+                SQLStr = (string)sqlTable["SQL_O_GETTABLES"];
                 SQLStr = string.Format(SQLStr, dbdParams.DatabaseName);
 
                 da = new MySqlDataAdapter(SQLStr, cnx);
@@ -927,7 +927,7 @@ namespace Tellavan.dbdescLib
 
                 //Views...
                 Report("Retrieving views...");
-                SQLStr = (string)slqTable["SQL_O_GETVIEWS"];
+                SQLStr = (string)sqlTable["SQL_O_GETVIEWS"];
                 SQLStr = string.Format(SQLStr, dbdParams.DatabaseName);
 
                 da = new MySqlDataAdapter(SQLStr, cnx);
@@ -940,7 +940,7 @@ namespace Tellavan.dbdescLib
 
                 //Stored Procedures...
                 Report("Retrieving stored procedures...");
-                SQLStr = (string)slqTable["SQL_O_GETSPS"];
+                SQLStr = (string)sqlTable["SQL_O_GETSPS"];
                 SQLStr = string.Format(SQLStr, dbdParams.DatabaseName);
 
                 da = new MySqlDataAdapter(SQLStr, cnx);
@@ -953,7 +953,7 @@ namespace Tellavan.dbdescLib
 
                 //User Defined Functions...
                 Report("Retrieving functions...");
-                SQLStr = (string)slqTable["SQL_O_GETUDF"];
+                SQLStr = (string)sqlTable["SQL_O_GETUDF"];
                 SQLStr = string.Format(SQLStr, dbdParams.DatabaseName);
 
                 da = new MySqlDataAdapter(SQLStr, cnx);
