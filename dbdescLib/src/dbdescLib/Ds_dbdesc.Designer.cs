@@ -7,19 +7,19 @@ namespace dbdescLib {
 
             public event ASSEMBLY_MODULERowChangeEventHandler ASSEMBLY_MODULERowDeleting {
                 add {
-                    this.fl = ((ASSEMBLY_MODULERowChangeEventHandler)(global::System.Delegate.Combine(this.fl, value)));
+                    this.rowDeletingHandler = ((ASSEMBLY_MODULERowChangeEventHandler)(global::System.Delegate.Combine(this.rowDeletingHandler, value)));
                 }
                 remove {
-                    this.fl = ((ASSEMBLY_MODULERowChangeEventHandler)(global::System.Delegate.Remove(this.fl, value)));
+                    this.rowDeletingHandler = ((ASSEMBLY_MODULERowChangeEventHandler)(global::System.Delegate.Remove(this.rowDeletingHandler, value)));
                 }
             }
 
             public event ASSEMBLY_MODULERowChangeEventHandler ASSEMBLY_MODULERowDeleted {
                 add {
-                    this.fm = ((ASSEMBLY_MODULERowChangeEventHandler)(global::System.Delegate.Combine(this.fm, value)));
+                    this.rowDeletedHandler = ((ASSEMBLY_MODULERowChangeEventHandler)(global::System.Delegate.Combine(this.rowDeletedHandler, value)));
                 }
                 remove {
-                    this.fm = ((ASSEMBLY_MODULERowChangeEventHandler)(global::System.Delegate.Remove(this.fm, value)));
+                    this.rowDeletedHandler = ((ASSEMBLY_MODULERowChangeEventHandler)(global::System.Delegate.Remove(this.rowDeletedHandler, value)));
                 }
             }
 
@@ -103,32 +103,32 @@ namespace dbdescLib {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.fj != null)) {
-                    this.fj(this, new ASSEMBLY_MODULERowChangeEvent(((ASSEMBLY_MODULERow)(e.Row)), e.Action));
+                if ((this.rowChangedHandler != null)) {
+                    this.rowChangedHandler(this, new ASSEMBLY_MODULERowChangeEvent(((ASSEMBLY_MODULERow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.fi != null)) {
-                    this.fi(this, new ASSEMBLY_MODULERowChangeEvent(((ASSEMBLY_MODULERow)(e.Row)), e.Action));
+                if ((this.rowChangingHandler != null)) {
+                    this.rowChangingHandler(this, new ASSEMBLY_MODULERowChangeEvent(((ASSEMBLY_MODULERow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.fm != null)) {
-                    this.fm(this, new ASSEMBLY_MODULERowChangeEvent(((ASSEMBLY_MODULERow)(e.Row)), e.Action));
+                if ((this.rowDeletedHandler != null)) {
+                    this.rowDeletedHandler(this, new ASSEMBLY_MODULERowChangeEvent(((ASSEMBLY_MODULERow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.fl != null)) {
-                    this.fl(this, new ASSEMBLY_MODULERowChangeEvent(((ASSEMBLY_MODULERow)(e.Row)), e.Action));
+                if ((this.rowDeletingHandler != null)) {
+                    this.rowDeletingHandler(this, new ASSEMBLY_MODULERowChangeEvent(((ASSEMBLY_MODULERow)(e.Row)), e.Action));
                 }
             }
 

@@ -2,7 +2,7 @@ namespace dbdescLib {
     using System;
     using System.Data;
 
-    // The typed tables and the members of Ds_dbdesc that the other Ds_dbdesc files use but no file held.
+    // The DataSet's table and relation fields, its constructor and its typed tables.
     public partial class Ds_dbdesc : global::System.Data.DataSet {
         private DatabaseDataTable tableDatabase;
         private TableDataTable tableTable;
@@ -1126,7 +1126,7 @@ namespace dbdescLib {
 
         public partial class VIEW_EXTENDEDPROPERTIESDataTable : DataTable, global::System.Collections.IEnumerable {
             // Raised by OnRowChanging, OnRowChanged, OnRowDeleting and OnRowDeleted.
-            private VIEW_EXTENDEDPROPERTIESRowChangeEventHandler cs, ct, cu, cv;
+            private VIEW_EXTENDEDPROPERTIESRowChangeEventHandler rowChangingHandler, rowChangedHandler, rowDeletingHandler, rowDeletedHandler;
             private DataColumn columnOBJECT_NAME, columnNAME, columnVALUE;
             public VIEW_EXTENDEDPROPERTIESDataTable() { this.TableName = "VIEW_EXTENDEDPROPERTIES"; this.BeginInit(); this.InitClass(); this.EndInit(); }
             internal VIEW_EXTENDEDPROPERTIESDataTable(DataTable table) { CopyTableSettings(this, table); }
@@ -1137,7 +1137,7 @@ namespace dbdescLib {
 
         public partial class ASSEMBLY_MODULEDataTable : DataTable, global::System.Collections.IEnumerable {
             // Raised by OnRowChanging, OnRowChanged, OnRowDeleting and OnRowDeleted.
-            private ASSEMBLY_MODULERowChangeEventHandler fi, fj, fl, fm;
+            private ASSEMBLY_MODULERowChangeEventHandler rowChangingHandler, rowChangedHandler, rowDeletingHandler, rowDeletedHandler;
             private DataColumn columnASSEMBLY_NAME, columnCLASS, columnMETHOD, columnEXECUTE_AS, columnASSEMBLY_ID;
             public ASSEMBLY_MODULEDataTable() { this.TableName = "ASSEMBLY_MODULE"; this.BeginInit(); this.InitClass(); this.EndInit(); }
             internal ASSEMBLY_MODULEDataTable(DataTable table) { CopyTableSettings(this, table); }

@@ -257,42 +257,42 @@ namespace dbdescLib {
             
             public event VIEW_EXTENDEDPROPERTIESRowChangeEventHandler VIEW_EXTENDEDPROPERTIESRowDeleting {
                 add {
-                    VIEW_EXTENDEDPROPERTIESRowChangeEventHandler current = this.cu;
+                    VIEW_EXTENDEDPROPERTIESRowChangeEventHandler current = this.rowDeletingHandler;
                     VIEW_EXTENDEDPROPERTIESRowChangeEventHandler previous;
                     do {
                         previous = current;
                         VIEW_EXTENDEDPROPERTIESRowChangeEventHandler combined = ((VIEW_EXTENDEDPROPERTIESRowChangeEventHandler)(global::System.Delegate.Combine(previous, value)));
-                        current = global::System.Threading.Interlocked.CompareExchange<VIEW_EXTENDEDPROPERTIESRowChangeEventHandler>(ref this.cu, combined, previous);
+                        current = global::System.Threading.Interlocked.CompareExchange<VIEW_EXTENDEDPROPERTIESRowChangeEventHandler>(ref this.rowDeletingHandler, combined, previous);
                     } while ((current != previous));
                 }
                 remove {
-                    VIEW_EXTENDEDPROPERTIESRowChangeEventHandler current = this.cu;
+                    VIEW_EXTENDEDPROPERTIESRowChangeEventHandler current = this.rowDeletingHandler;
                     VIEW_EXTENDEDPROPERTIESRowChangeEventHandler previous;
                     do {
                         previous = current;
                         VIEW_EXTENDEDPROPERTIESRowChangeEventHandler reduced = ((VIEW_EXTENDEDPROPERTIESRowChangeEventHandler)(global::System.Delegate.Remove(previous, value)));
-                        current = global::System.Threading.Interlocked.CompareExchange<VIEW_EXTENDEDPROPERTIESRowChangeEventHandler>(ref this.cu, reduced, previous);
+                        current = global::System.Threading.Interlocked.CompareExchange<VIEW_EXTENDEDPROPERTIESRowChangeEventHandler>(ref this.rowDeletingHandler, reduced, previous);
                     } while ((current != previous));
                 }
             }
             
             public event VIEW_EXTENDEDPROPERTIESRowChangeEventHandler VIEW_EXTENDEDPROPERTIESRowDeleted {
                 add {
-                    VIEW_EXTENDEDPROPERTIESRowChangeEventHandler current = this.cv;
+                    VIEW_EXTENDEDPROPERTIESRowChangeEventHandler current = this.rowDeletedHandler;
                     VIEW_EXTENDEDPROPERTIESRowChangeEventHandler previous;
                     do {
                         previous = current;
                         VIEW_EXTENDEDPROPERTIESRowChangeEventHandler combined = ((VIEW_EXTENDEDPROPERTIESRowChangeEventHandler)(global::System.Delegate.Combine(previous, value)));
-                        current = global::System.Threading.Interlocked.CompareExchange<VIEW_EXTENDEDPROPERTIESRowChangeEventHandler>(ref this.cv, combined, previous);
+                        current = global::System.Threading.Interlocked.CompareExchange<VIEW_EXTENDEDPROPERTIESRowChangeEventHandler>(ref this.rowDeletedHandler, combined, previous);
                     } while ((current != previous));
                 }
                 remove {
-                    VIEW_EXTENDEDPROPERTIESRowChangeEventHandler current = this.cv;
+                    VIEW_EXTENDEDPROPERTIESRowChangeEventHandler current = this.rowDeletedHandler;
                     VIEW_EXTENDEDPROPERTIESRowChangeEventHandler previous;
                     do {
                         previous = current;
                         VIEW_EXTENDEDPROPERTIESRowChangeEventHandler reduced = ((VIEW_EXTENDEDPROPERTIESRowChangeEventHandler)(global::System.Delegate.Remove(previous, value)));
-                        current = global::System.Threading.Interlocked.CompareExchange<VIEW_EXTENDEDPROPERTIESRowChangeEventHandler>(ref this.cv, reduced, previous);
+                        current = global::System.Threading.Interlocked.CompareExchange<VIEW_EXTENDEDPROPERTIESRowChangeEventHandler>(ref this.rowDeletedHandler, reduced, previous);
                     } while ((current != previous));
                 }
             }
@@ -369,32 +369,32 @@ namespace dbdescLib {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ct != null)) {
-                    this.ct(this, new VIEW_EXTENDEDPROPERTIESRowChangeEvent(((VIEW_EXTENDEDPROPERTIESRow)(e.Row)), e.Action));
+                if ((this.rowChangedHandler != null)) {
+                    this.rowChangedHandler(this, new VIEW_EXTENDEDPROPERTIESRowChangeEvent(((VIEW_EXTENDEDPROPERTIESRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.cs != null)) {
-                    this.cs(this, new VIEW_EXTENDEDPROPERTIESRowChangeEvent(((VIEW_EXTENDEDPROPERTIESRow)(e.Row)), e.Action));
+                if ((this.rowChangingHandler != null)) {
+                    this.rowChangingHandler(this, new VIEW_EXTENDEDPROPERTIESRowChangeEvent(((VIEW_EXTENDEDPROPERTIESRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.cv != null)) {
-                    this.cv(this, new VIEW_EXTENDEDPROPERTIESRowChangeEvent(((VIEW_EXTENDEDPROPERTIESRow)(e.Row)), e.Action));
+                if ((this.rowDeletedHandler != null)) {
+                    this.rowDeletedHandler(this, new VIEW_EXTENDEDPROPERTIESRowChangeEvent(((VIEW_EXTENDEDPROPERTIESRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.cu != null)) {
-                    this.cu(this, new VIEW_EXTENDEDPROPERTIESRowChangeEvent(((VIEW_EXTENDEDPROPERTIESRow)(e.Row)), e.Action));
+                if ((this.rowDeletingHandler != null)) {
+                    this.rowDeletingHandler(this, new VIEW_EXTENDEDPROPERTIESRowChangeEvent(((VIEW_EXTENDEDPROPERTIESRow)(e.Row)), e.Action));
                 }
             }
             
