@@ -294,7 +294,7 @@ namespace Tellavan.dbdescLib
                 throw new WrongParameterListException();
             }
 
-            DbBase.Report("Checking parameters...");
+            DbBase.Report(STR_RPT_CHECKINGPARAMS);
 
             // When the parameters are invalid the method returns quietly, and
             // DocumentProcessFinished is not raised.
@@ -315,7 +315,7 @@ namespace Tellavan.dbdescLib
             DataSet dsOut = this.QueryDatabase(this.dbdParams.ConnectionString);
 
 
-            DbBase.Report("Building XML relations...");
+            DbBase.Report(STR_RPT_SETTINGRELATIONS);
 
 
 
@@ -328,7 +328,7 @@ namespace Tellavan.dbdescLib
             if (this.dbdParams.ReportEngine == DbdescParameters.ReportEngines.XmlTransform || this.dbdParams.ReportEngine == DbdescParameters.ReportEngines.Both)
             {
 
-                DbBase.Report("Transforming data and writing output file...");
+                DbBase.Report(STR_RPT_GENERATINGOUTPUTFILES);
                 // An empty xmlFile or htmlFile tells ProcessDataSet to skip that output.
                 string xmlFile = string.Empty;
                 string htmlFile = string.Empty;
@@ -352,7 +352,7 @@ namespace Tellavan.dbdescLib
                 // The report path adds columns and relations to the dataset, so it works on a copy
                 // and dsOut is left unchanged.
                 this.ShowRSS(dsOut.Copy());
-                DbBase.Report("Sending report to the report viewer...");
+                DbBase.Report(STR_RPT_PREPARINGVIEWER);
             }
 
 
@@ -661,7 +661,7 @@ namespace Tellavan.dbdescLib
             // tables must exist whenever View or SP do.
             if (this.dbdParams.DocumentObjectDefinitions)
             {
-                DbBase.Report("Syntax highlighting SQL code...");
+                DbBase.Report(STR_RPT_SYNTAXHIGHLIGHTCODE);
                 if (ds.Tables.Contains("Table") && this.dbdParams.DocumentObjectDefinitions)
                 {
                     this.HighlightDataSet(ref ds, "Table", "TABLE_DEFINITION");
@@ -824,7 +824,7 @@ namespace Tellavan.dbdescLib
             // The edited page set and stylesheet take effect only once saved back into the slot,
             // before rendering.
             inlineReportSlot.SaveReport(document);
-            DbBase.Report("Rendering document...");
+            DbBase.Report(STR_RPT_RENDERINGDOCUMENT);
             // Rendering continues past errors it can correct; script errors still reach
             // slot_RenderingError, which turns them into exceptions.
             inlineReportSlot.ExceptionMode = PerpetuumSoft.Reporting.Rendering.ExceptionMode.ContinueOnCorrect;
@@ -839,7 +839,7 @@ namespace Tellavan.dbdescLib
             }
             if (this.dbdParams.Export2Pdf)
             {
-                DbBase.Report("Exporting to PDF...");
+                DbBase.Report(STR_RPT_GENERATINPDFOUTPUT);
                 PdfExportFilter pdfExportFilter = new PdfExportFilter();
                 // Fonts are not embedded, so the PDF depends on the fonts installed where it is
                 // opened.
@@ -967,7 +967,7 @@ namespace Tellavan.dbdescLib
             // definitions.
             if (xmlFile.Length > 0)
             {
-                DbBase.Report("Writing XML file...");
+                DbBase.Report(STR_RPT_WRITINGXMLFILE);
                 XmlTextWriter xmlTextWriter = new XmlTextWriter(xmlFile, encoding);
                 xmlTextWriter.Formatting = Formatting.Indented;
                 xmlDocument.Save(xmlTextWriter);
@@ -988,7 +988,7 @@ namespace Tellavan.dbdescLib
             }
             if (xslFile.Length > 0)
             {
-                DbBase.Report("Loading XSL template...");
+                DbBase.Report(STR_RPT_LOADINGXSLTEMPLATE);
                 // Whitespace is kept because highlighted SQL depends on its spacing.
                 xmlDocument.PreserveWhitespace = true;
                 XslCompiledTransform xslCompiledTransform = new XslCompiledTransform();
@@ -996,7 +996,7 @@ namespace Tellavan.dbdescLib
                 // which templates may rely on.
                 XsltSettings settings = new XsltSettings(true, true);
                 xslCompiledTransform.Load(xslFile, settings, new XmlUrlResolver());
-                DbBase.Report("Transforming data and writing output file...");
+                DbBase.Report(STR_RPT_GENERATINGOUTPUTFILES);
                 XmlWriter xmlWriter = null;
                 try
                 {
@@ -1081,7 +1081,7 @@ namespace Tellavan.dbdescLib
         /// </summary>
         private void SyntaxHighlightSqlCodeForHtmlTemplates(ref XmlDocument xmlDoc)
         {
-            DbBase.Report("Syntax highlighting SQL code...");
+            DbBase.Report(STR_RPT_SYNTAXHIGHLIGHTCODE);
             this.HighlightNodes(xmlDoc.SelectNodes("dbdesc/Table/TABLE_DEFINITION"));
             this.HighlightNodes(xmlDoc.SelectNodes("dbdesc/SP/SP_DEFINITION"));
             this.HighlightNodes(xmlDoc.SelectNodes("dbdesc/View/VIEW_DEFINITION"));
@@ -1149,9 +1149,9 @@ namespace Tellavan.dbdescLib
         {
             // The schema resource sets every table and key; the name is set again after reading
             // because ReadXmlSchema can replace it.
-            DataSet dataSet = new DataSet("dbdesc");
+            DataSet dataSet = new DataSet(STR_DATASETNAME);
             dataSet.ReadXmlSchema(HelperClass.GetDatasetSchema());
-            dataSet.DataSetName = "dbdesc";
+            dataSet.DataSetName = STR_DATASETNAME;
             DataRow dataRow = dataSet.Tables["Database"].NewRow();
             string databaseName = this.dbdParams.DatabaseName;
             string server = this.dbdParams.Server;
