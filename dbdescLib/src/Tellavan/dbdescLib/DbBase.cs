@@ -152,9 +152,9 @@ namespace Tellavan.dbdescLib
 
         #region Events
         /// <summary>
-        /// Evento que se dispara al terminar el proceso de documentaciˇn
+        /// Evento que se dispara al terminar el proceso de documentación
         /// </summary>
-        /// <remarks>Ejemplo de invocaciˇn:
+        /// <remarks>Ejemplo de invocación:
         /// DbBase doc = DbBase.CreateDbEngine(dbdParams);
         /// doc.DocumentProcessFinished += delegate { MessageBox.Show("ok");};</remarks>
         public event DbBase.DocumentProcessFinishedDelegate DocumentProcessFinished;
@@ -162,7 +162,7 @@ namespace Tellavan.dbdescLib
         /// <summary>
         /// Evento que se dispara por cada objeto extraido
         /// </summary>
-        /// <remarks>Ejemplo de invocaciˇn:
+        /// <remarks>Ejemplo de invocación:
         /// DbBase doc = DbBase.CreateDbEngine(dbdParams);
         /// doc.ObjectRetrieved += delegate { Application.DoEvents(); };</remarks>
         public event DbBase.ObjectRetrievedDelegate ObjectRetrieved;
@@ -237,7 +237,7 @@ namespace Tellavan.dbdescLib
         #endregion
 
 
-        #region Metodos estßticos
+        #region Metodos estáticos
         /// <summary>
         /// Static progress hook; with no subscriber the message is dropped.
         /// </summary>
@@ -249,9 +249,9 @@ namespace Tellavan.dbdescLib
             }
         }
         /// <summary>
-        /// Factory method mŠs recomendado para obtener una instancia de DbBase
+        /// Factory method más recomendado para obtener una instancia de DbBase
         /// </summary>
-        /// <remarks>Ejemplo de invocaciˇn:
+        /// <remarks>Ejemplo de invocación:
         /// DbdescParameters dbdParams = new DbdescParameters (args);
         /// DbBase doc = DbBase.CreateDbEngine(dbdParams);
         /// doc.Document();</remarks>
@@ -281,9 +281,9 @@ namespace Tellavan.dbdescLib
         #endregion
 
 
-        #region Metodos pķblicos
+        #region Metodos públicos
         /// <summary>
-        /// Mķtodo pķblico que ejecuta el proceso de documentaciˇn de la base de datos, debe llamarse luego de instanciar la clase (por ejemplo utilizando CreateDbEngine)
+        /// Método público que ejecuta el proceso de documentación de la base de datos, debe llamarse luego de instanciar la clase (por ejemplo utilizando CreateDbEngine)
         /// </summary>
         public void Document()
         {
@@ -370,9 +370,9 @@ namespace Tellavan.dbdescLib
 
         #region Metodos privados
         /// <summary>
-        /// Completa columnas del dataset con informaciˇn derivada
+        /// Completa columnas del dataset con información derivada
         /// </summary>
-        /// <remarks>Este mķtodo no est  implementado para las bases Access ya que no tiene sentido (estos campos se habilitan para visualizarlos o utilizarlos en las templates XSLT)</remarks>
+        /// <remarks>Este método no está implementado para las bases Access ya que no tiene sentido (estos campos se habilitan para visualizarlos o utilizarlos en las templates XSLT)</remarks>
         /// <param name="ds">Dataset cargado del DbBase.CreateDataset</param>
         private void FillExtraInfo(ref DataSet ds)
         {
@@ -887,12 +887,12 @@ namespace Tellavan.dbdescLib
             throw new ApplicationException("Error while rendering report:\r\n\n" + stringBuilder.ToString());
         }
         /// <summary>
-        /// Mķtodo que toma el dataset ya cargado desde la base de datos y lo procesa segun los parßmetros configurados, este mķtodo no es accedido en forma directa, se usa desde DbBase.Document
+        /// Método que toma el dataset ya cargado desde la base de datos y lo procesa segun los parámetros configurados, este método no es accedido en forma directa, se usa desde DbBase.Document
         /// </summary>
-        /// <remarks>Es accedido desde el mķtodo pķblico Document para tener en un mismo flujo todas las clases y dar homegeneidad al sistema.</remarks>
-        /// <param name="ds">Dataset con la informaciˇn de la estructura de la base de datos</param>
-        /// <param name="xmlFile">Nombre del archivo que contendr  la informaciˇn de la base de datos documentada en formato XML, el dataformat es el mismo al que brinda la clase System.Data.DataSet</param>
-        /// <param name="xslFile">Hoja de estilo a utilizar para el formato de salida, la definiciˇn es en XSLT</param>
+        /// <remarks>Es accedido desde el método público Document para tener en un mismo flujo todas las clases y dar homegeneidad al sistema.</remarks>
+        /// <param name="ds">Dataset con la información de la estructura de la base de datos</param>
+        /// <param name="xmlFile">Nombre del archivo que contendrá la información de la base de datos documentada en formato XML, el dataformat es el mismo al que brinda la clase System.Data.DataSet</param>
+        /// <param name="xslFile">Hoja de estilo a utilizar para el formato de salida, la definición es en XSLT</param>
         /// <param name="outputFile">Archivo de salida</param>
         internal void ProcessDataSet(DataSet ds, string xmlFile, string xslFile, string outputFile)
         {
@@ -1144,7 +1144,7 @@ namespace Tellavan.dbdescLib
         /// <summary>
         /// Crea el dataset de salida estructurado con las tablas de metadatos
         /// </summary>
-        /// <returns>Dataset con estructura vacÝa</returns>
+        /// <returns>Dataset con estructura vacía</returns>
         protected DataSet CreateDataSet()
         {
             // The schema resource sets every table and key; the name is set again after reading
@@ -1203,9 +1203,9 @@ namespace Tellavan.dbdescLib
 
 
         /// <summary>
-        /// Realiza operaciones previas a la conexiˇn con la base (verificaciˇn de parßmetros, establecimiento del cadena de conexiˇn y obtenciˇn de registros de la base
+        /// Realiza operaciones previas a la conexión con la base (verificación de parámetros, establecimiento del cadena de conexión y obtención de registros de la base
         /// </summary>
-        /// <param name="connectionString">Cadena de conexiˇn a base de datos</param>
+        /// <param name="connectionString">Cadena de conexión a base de datos</param>
         /// <returns>Dataset con estructura completa</returns>
         internal virtual DataSet QueryDatabase(string connectionString)
         {
@@ -1214,7 +1214,7 @@ namespace Tellavan.dbdescLib
         }
 
         /// <summary>
-        /// Calcula el tama˝o estimado de una fila de la tabla a partir de sus columnas.
+        /// Calcula el tamaño estimado de una fila de la tabla a partir de sus columnas.
         /// </summary>
         /// <param name="tableName"></param>
         /// <param name="columns"></param>
