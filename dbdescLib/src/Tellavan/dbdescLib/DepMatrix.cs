@@ -119,16 +119,16 @@ namespace Tellavan.dbdescLib
 			// checked.
 			for (Int32 row = matrix.GetLength(0) - 1; row >= 0; row--)
 			{
-				Boolean dimension = false;
+				Boolean hasLinks = false;
 				for (Int32 col = 0; col < matrix.GetLength(1); col++)
 				{
 					if (matrix[row, col])
 					{
-						dimension = true;
+						hasLinks = true;
 						break;
 					}
 				}
-				if (!dimension)
+				if (!hasLinks)
 					tables.RemoveAt(row);
 			}
 			pruned = true;

@@ -65,9 +65,9 @@ namespace Tellavan.dbdescLib{
 			object name = null;
 			using ( var cn = new FbConnection(connectionString) ){
 				cn.Open();
-				using ( var cmd1 = new FbCommand(sel, cn) ){
-					cmd1.Parameters.Add(pars[0]);
-					name = cmd1.ExecuteScalar();
+				using ( var cmd = new FbCommand(sel, cn) ){
+					cmd.Parameters.Add(pars[0]);
+					name = cmd.ExecuteScalar();
 				}
 				cn.Close();
 			}
@@ -147,10 +147,10 @@ namespace Tellavan.dbdescLib{
 
 			var pars = new FbParameter[1];
 			pars[0] = new FbParameter("@pTemplateName", templateName);
-			const string str1 = "SELECT UPPER(STYLE_NAME) FROM RSS WHERE UPPER(STYLE_NAME) = @pTemplateName";
+			const string sel = "SELECT UPPER(STYLE_NAME) FROM RSS WHERE UPPER(STYLE_NAME) = @pTemplateName";
 			using ( var cn = new FbConnection(connectionString) ){
 				cn.Open();
-				using ( var cmdScalar = new FbCommand(str1, cn) ){
+				using ( var cmdScalar = new FbCommand(sel, cn) ){
 					cmdScalar.Parameters.Add(pars[0]);
 					object retValue = cmdScalar.ExecuteScalar();
 					if ( null != retValue && ((string)retValue == templateName) ){
@@ -166,12 +166,12 @@ namespace Tellavan.dbdescLib{
 				pars[4] = new FbParameter("@pHeaderText", header_text);
 				pars[5] = new FbParameter("@pFooterText", footer_text);
 
-				string str2;
+				string sql;
 				if ( bExistsAlready )
-					str2 = "UPDATE RSS SET RSS_FILE = @pSource, LOGO_FILE = @pLogoFileName, HEADER_TEXT = @pHeaderText, FOOTER_TEXT = @pFooterText WHERE UPPER(STYLE_NAME) = @pSafeTemplateName";
+					sql = "UPDATE RSS SET RSS_FILE = @pSource, LOGO_FILE = @pLogoFileName, HEADER_TEXT = @pHeaderText, FOOTER_TEXT = @pFooterText WHERE UPPER(STYLE_NAME) = @pSafeTemplateName";
 				else
-					str2 = "INSERT INTO RSS (STYLE_NAME, RSS_FILE, LOGO_FILE, HEADER_TEXT, FOOTER_TEXT) VALUES (@pOriginalTemplateName, @pSource, @pLogoFileName, @pHeaderText, @pFooterText)";
-				using ( var cmd = new FbCommand(str2, cn) ){
+					sql = "INSERT INTO RSS (STYLE_NAME, RSS_FILE, LOGO_FILE, HEADER_TEXT, FOOTER_TEXT) VALUES (@pOriginalTemplateName, @pSource, @pLogoFileName, @pHeaderText, @pFooterText)";
+				using ( var cmd = new FbCommand(sql, cn) ){
 					cmd.Parameters.Add(pars[0]);
 					cmd.Parameters.Add(pars[1]);
 					cmd.Parameters.Add(pars[2]);
