@@ -10,7 +10,7 @@ namespace Tellavan.dbdescLib
 	public class CustomExtendedProperties : InternalDatabase
 	{
 		// Select Extended Definitions
-		private const string SQL_GET_EX_DEFINTIIONS	= @"SELECT NAME FROM EXDEF ORDER BY NAME";
+		private const string SQL_GET_EX_DEFINITIONS	= @"SELECT NAME FROM EXDEF ORDER BY NAME";
 
 		/// <summary>
 		/// The base constructor opens or creates the internal database and upgrades it before this
@@ -26,7 +26,7 @@ namespace Tellavan.dbdescLib
 			using (FbConnection conn = new FbConnection(this.connectionString))
 			{
 				conn.Open();
-                using (FbCommand command = new FbCommand(SQL_GET_EX_DEFINTIIONS, conn))
+                using (FbCommand command = new FbCommand(SQL_GET_EX_DEFINITIONS, conn))
                 {
                     using (FbDataReader reader = command.ExecuteReader())
                     {

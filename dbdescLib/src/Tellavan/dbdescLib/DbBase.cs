@@ -929,7 +929,7 @@ namespace Tellavan.dbdescLib
                         throw new ApplicationException(string.Format("Can't copy images because the directory {0} does not exists.", Path.GetDirectoryName(imageCopy)));
                     }
                     ds.Tables["Database"].Rows[0]["TDMImageFile"] = Path.GetFileName(imageCopy);
-                    ds.Tables["Database"].Rows[0]["TDMImageContent"] = HelperClass.Get64BitEncodedFile(imageCopy);
+                    ds.Tables["Database"].Rows[0]["TDMImageContent"] = HelperClass.GetBase64EncodedFile(imageCopy);
                     // Pixels at 96 DPI become points at 72 per inch; for example a 960×480 image
                     // becomes 720×360.
                     ds.Tables["Database"].Rows[0]["TDMImageWidth"] = (float)depMatrix.ImageWidth * 72f / 96f;

@@ -386,11 +386,11 @@ namespace Tellavan.dbdescLib
 				return false;
 		} // ExistParam
 
-		public static string Get64BitEncodedFile(string targetFileName)
+		public static string GetBase64EncodedFile(string targetFileName)
 		{
 			byte[] bt = System.IO.File.ReadAllBytes(targetFileName);
 			return Convert.ToBase64String(bt);
-		} // Get64BitEncodedFile
+		} // GetBase64EncodedFile
 
 		#endregion
 
