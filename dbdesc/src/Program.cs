@@ -96,7 +96,7 @@ namespace Tellavan.dbdesc
                     // The arguments on the tool's own command line are ignored for each job, so
                     // options such as -nologo or -version apply only to the header printed once
                     // above.
-                    if (-1 == Proceed((string[])(bulkProcesses[i])))
+                    if (FAIL == Proceed((string[])(bulkProcesses[i])))
                         return FAIL;
                 }
             }
