@@ -870,22 +870,22 @@ namespace Tellavan.dbdesc_gui
 		{
 			base.OnLoad(e);
 			//
-			// Initialize form location and size from registry
+			// Initialize form location and size from the internal database
 			//
-			WindowSettings ws = new WindowSettings();
-			WindowSettings.WindowLocationStruct wl = ws.GetWindowLocation(this.Name);
+			WindowSettings windowSettings = new WindowSettings();
+			WindowSettings.WindowLocationStruct windowLocation = windowSettings.GetWindowLocation(this.Name);
 			// The saved position is applied only when a window name was stored. Otherwise the form
 			// keeps CenterParent.
-			if ( wl.WindowName != null && wl.WindowName.Length > 0 ) {
+			if ( windowLocation.WindowName != null && windowLocation.WindowName.Length > 0 ) {
                 this.SuspendLayout();
 				this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-				this.Location = new Point( wl.x, wl.y );
-				this.Size = new Size( wl.width, wl.height );
+				this.Location = new Point( windowLocation.x, windowLocation.y );
+				this.Size = new Size( windowLocation.width, windowLocation.height );
                 this.ResumeLayout();
 			}
 		}
 		private Tellavan.dbdescLib.DbdescParameters dbdParams;
-		private Thread thGen;
+		private Thread retrieverThread;
         private IDbEngine db;
 		private int lastSelectedRow;
 		private Hashtable dataSelection;
@@ -912,10 +912,10 @@ namespace Tellavan.dbdesc_gui
         private ExtendedPropertiesManager exManager;
         private bool lblInfoReady = false;
 		private bool fillingGrid = false;
-		private Hashtable tableColumnsComments;
+		private Hashtable tableColumnsDocumented;
 		private Font specialFont;
 		private Font regularFont;
-		private Image imgTableHighlighthed;
+		private Image imgTableHighlighted;
 		private Image imgTable;
 
 		/// <summary>
@@ -1003,10 +1003,10 @@ namespace Tellavan.dbdesc_gui
 			LoadDataSelection();
 
 			isFormActivated = true;
-			PrepateGridToInsertRows();
+			PrepareGridToInsertRows();
 			ColumnResizeSupport();
 			using ( Stream imgstm = typeof( frmMain ).Assembly.GetManifestResourceStream( "Tellavan.dbdesc_gui.images.tables_c.gif" ) ) {
-				imgTableHighlighthed = new Bitmap( Image.FromStream( imgstm ) );
+				imgTableHighlighted = new Bitmap( Image.FromStream( imgstm ) );
 			}
 			using ( Stream imgstm = typeof( frmMain ).Assembly.GetManifestResourceStream( "Tellavan.dbdesc_gui.images.tables.gif" ) ) {
 				imgTable = new Bitmap( Image.FromStream( imgstm ) );
@@ -1048,7 +1048,7 @@ namespace Tellavan.dbdesc_gui
             else
             	cmbSelectedProperty.SelectedIndex = 0;
 		}
-		private void PrepateGridToInsertRows()
+		private void PrepareGridToInsertRows()
 		{
 			grid.BeginInit();
 
@@ -1075,12 +1075,12 @@ namespace Tellavan.dbdesc_gui
 			templateEditControl.DropDownSize = new Size( 300, 150 );
 
 			Xceed.Grid.Editors.TextEditor memoEditor = new Xceed.Grid.Editors.TextEditor(templateEditControl );
-			Xceed.Grid.Viewers.TextViewer memoViewEditor = new Xceed.Grid.Viewers.TextViewer(templateEditControl);
+			Xceed.Grid.Viewers.TextViewer memoViewer = new Xceed.Grid.Viewers.TextViewer(templateEditControl);
 			memoEditor.ActivatingControl += new Xceed.Grid.Editors.CellEditorEventHandler(this.MemoEditorManager_ActivatingControl);
 			memoEditor.DeactivatingControl += new Xceed.Grid.Editors.CellEditorEventHandler(this.MemoEditorManager_DeactivatingControl);
 			memoEditor.QueryFittedHeight += new Xceed.Grid.Editors.QueryEditorFittedHeightEventHandler(this.MemoEditorManager_QueryFittedHeight);
-			memoViewEditor.QueryFittedHeight += new Xceed.Grid.Viewers.QueryViewerFittedHeightEventHandler(this.MemoViewerManager_QueryFittedHeight);
-			memoViewEditor.QueryFittedWidth += new Xceed.Grid.Viewers.QueryViewerFittedWidthEventHandler(this.MemoViewerManager_QueryFittedWidth);
+			memoViewer.QueryFittedHeight += new Xceed.Grid.Viewers.QueryViewerFittedHeightEventHandler(this.MemoViewerManager_QueryFittedHeight);
+			memoViewer.QueryFittedWidth += new Xceed.Grid.Viewers.QueryViewerFittedWidthEventHandler(this.MemoViewerManager_QueryFittedWidth);
 			
 			this.grid.Columns["description"].CellEditorManager = memoEditor;
 			this.grid.DataRowTemplateStyles[0].BackColor = Color.White;
@@ -1168,15 +1168,15 @@ namespace Tellavan.dbdesc_gui
 		{
 			// clear other previous filled objects
 			tablesAdded = new Hashtable();
-			tableColumnsComments = new Hashtable();
+			tableColumnsDocumented = new Hashtable();
 
-			thGen = new Thread( new ThreadStart( RetrieveDbObjects ) );
-			thGen.IsBackground = true;
+			retrieverThread = new Thread( new ThreadStart( RetrieveDbObjects ) );
+			retrieverThread.IsBackground = true;
 			// The worker thread is set to STA before it starts.
-			thGen.TrySetApartmentState( ApartmentState.STA );
-			thGen.Name = "DBOBJECTRETRIEVERThread";
+			retrieverThread.TrySetApartmentState( ApartmentState.STA );
+			retrieverThread.Name = "DBOBJECTRETRIEVERThread";
 			// launch the thread
-			thGen.Start();
+			retrieverThread.Start();
 		}        
         /// <summary>
         /// This runs on the worker thread started by LaunchDbThread, and synchronously on the UI
@@ -1273,12 +1273,12 @@ namespace Tellavan.dbdesc_gui
 				
 				// default value is to display the object in the grid.
 				bool isSelected = true;
-				Cell lastModifiedCell = null;
+				Cell firstSelectedCell = null;
 				int objectId = 0;
-				int ObjCount = 0;
+				int undocumentedCount = 0;
 				// The tables' column percentages are summed from 0; tablesCounted counts the tables
 				// that added to the sum, and leaves the group's column percentage unset when none did.
-				int tableObjCount = 0;
+				int columnsPercentSum = 0;
 				int tablesCounted = 0;
 				string objectDescriptionValue = string.Empty;
 
@@ -1337,30 +1337,30 @@ namespace Tellavan.dbdesc_gui
 							}
 
 							if ( objectDescriptionValue == null || objectDescriptionValue.Length == 0  )
-								ObjCount++;
+								undocumentedCount++;
 
                             // add columns_documented for Tables
 							if ( ( table.TableName == "Tables" ) && ( dbdParams.DbEngine != DbEngines.Access ) && ( dbdParams.DbEngine != DbEngines.Sql2kManaged ) && ( dbdParams.DbEngine != DbEngines.PostgreSql ) ) {
 
-                                if ( !tableColumnsComments.ContainsKey( (string)newRow.Cells["full_name"].Value ) )
-                                    tableColumnsComments.Add( (string)newRow.Cells["full_name"].Value, (int)table.Rows[i]["COLUMNS_DOCUMENTED"] );
+                                if ( !tableColumnsDocumented.ContainsKey( (string)newRow.Cells["full_name"].Value ) )
+                                    tableColumnsDocumented.Add( (string)newRow.Cells["full_name"].Value, (int)table.Rows[i]["COLUMNS_DOCUMENTED"] );
 
-                                tableObjCount += (int) table.Rows[i]["COLUMNS_DOCUMENTED"];
+                                columnsPercentSum += (int) table.Rows[i]["COLUMNS_DOCUMENTED"];
                                 tablesCounted++;
 								if ( (int)table.Rows[i]["COLUMNS_DOCUMENTED"] != 100 )
-									newRow.Cells["colIcon"].Value = imgTableHighlighthed;
+									newRow.Cells["colIcon"].Value = imgTableHighlighted;
 
 							}
 							
 
-							newRow.Cells["full_name"].MouseDown += new MouseEventHandler( this.AdvancedForm_MouseUp );
+							newRow.Cells["full_name"].MouseDown += new MouseEventHandler( this.FullNameCell_MouseDown );
 							newRow.Cells["selected"].ValueChanged += new System.EventHandler(this.SelectedCell_ValueChanged);
 							newRow.Cells["description"].ValueChanged += new System.EventHandler(this.DescriptionCell_ValueChanged);
                             newRow.Cells["description"].EditEntered += new EventHandler( DescriptionCell_EditEntered );
-							newRow.Cells["description"].MouseEnter += new System.EventHandler(this.AdvancedForm_MouseEnter);
-							newRow.Cells["full_name"].MouseEnter += new System.EventHandler(this.AdvancedForm_MouseEnter);
-							newRow.Cells["colIcon"].MouseEnter += new System.EventHandler(this.AdvancedForm_MouseEnter);
-							newRow.Cells["selected"].MouseEnter += new System.EventHandler(this.AdvancedForm_MouseEnter);
+							newRow.Cells["description"].MouseEnter += new System.EventHandler(this.Cell_MouseEnter);
+							newRow.Cells["full_name"].MouseEnter += new System.EventHandler(this.Cell_MouseEnter);
+							newRow.Cells["colIcon"].MouseEnter += new System.EventHandler(this.Cell_MouseEnter);
+							newRow.Cells["selected"].MouseEnter += new System.EventHandler(this.Cell_MouseEnter);
 
                             // For an unregistered user allow them to edit only the first 5 rows
                             if ( i >= upperBound ) {
@@ -1371,8 +1371,8 @@ namespace Tellavan.dbdesc_gui
 							// value is set. The handler is therefore called once by hand after the
 							// loop, so the group header's checked and mixed state reflect the
 							// loaded selection.
-							if ( lastModifiedCell == null )
-								lastModifiedCell = newRow.Cells["selected"];
+							if ( firstSelectedCell == null )
+								firstSelectedCell = newRow.Cells["selected"];
 						}
 					}
 				}
@@ -1382,17 +1382,17 @@ namespace Tellavan.dbdesc_gui
 						((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).Icon = objImage;
 						// update group items documentation
                         if ( dbdParams.DbEngine != DbEngines.Access )
-						    ((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).PercentDocumented = 100 - ( 100 * ObjCount / table.Rows.Count );
+						    ((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).PercentDocumented = 100 - ( 100 * undocumentedCount / table.Rows.Count );
 
                         if ( ( table.TableName.Equals( "Tables" ) ) && ( dbdParams.DbEngine != DbEngines.Access ) && tablesCounted > 0 )
-							((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).ColumnsPercentDocumented = tableObjCount / tablesCounted;
+							((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).ColumnsPercentDocumented = columnsPercentSum / tablesCounted;
 
 						grid.Groups[i].Collapse();
 						break;
 					}
 				}
-				if ( lastModifiedCell != null )
-					SelectedCell_ValueChanged( lastModifiedCell, EventArgs.Empty );
+				if ( firstSelectedCell != null )
+					SelectedCell_ValueChanged( firstSelectedCell, EventArgs.Empty );
                
 				grid.EndInit();
 				fillingGrid = false;
@@ -1446,21 +1446,21 @@ namespace Tellavan.dbdesc_gui
 		/// integer division. When no table data is held, the header keeps its previous value.
 		/// </summary>
 		private void UpdateColumnsDocumented() {
-			if ( tableColumnsComments == null || tableColumnsComments.Count == 0 )
+			if ( tableColumnsDocumented == null || tableColumnsDocumented.Count == 0 )
 				return;
 
-			int numberOfColumnDocumented = 0;
+			int columnsPercentDocumented = 0;
 			
 
-			foreach ( DictionaryEntry entry in tableColumnsComments ) {
-				numberOfColumnDocumented += (int) entry.Value;
+			foreach ( DictionaryEntry entry in tableColumnsDocumented ) {
+				columnsPercentDocumented += (int) entry.Value;
 			}
 
-			numberOfColumnDocumented /= tableColumnsComments.Count;
+			columnsPercentDocumented /= tableColumnsDocumented.Count;
 			
 			for ( int i = 0; i < grid.Groups.Count; i++ ) {
 				if ( grid.Groups[i].Title.Equals( "Tables" ) ) {
-					((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).ColumnsPercentDocumented = numberOfColumnDocumented;
+					((CheckedGroupManagerRow) grid.Groups[i].HeaderRows[0]).ColumnsPercentDocumented = columnsPercentDocumented;
 					break;
 				}
 			}
@@ -1576,7 +1576,7 @@ namespace Tellavan.dbdesc_gui
             SaveChanges();
 		}
 
-		private void AdvancedForm_MouseEnter(object sender, System.EventArgs e)
+		private void Cell_MouseEnter(object sender, System.EventArgs e)
 		{
 			DataCell cell = (DataCell) sender;
 			// The tooltip appears only on editable description cells. It shows the wrapped text
@@ -1614,7 +1614,7 @@ namespace Tellavan.dbdesc_gui
 		private void SaveObjectSelection()
 		{
 			// avoid saving the object selection while filling the db from BD
-			if ( this.thGen != null && this.thGen.IsAlive )
+			if ( this.retrieverThread != null && this.retrieverThread.IsAlive )
 				return;
 
 			ObjectState objState = new ObjectState( this.dbdParams.Server, this.dbdParams.DatabaseName, cmbProfile.TextBoxArea.Text );
@@ -1649,7 +1649,7 @@ namespace Tellavan.dbdesc_gui
 			if (db != null)
 				db.ObjectRetrieved -= new DbBase.ObjectRetrievedDelegate(this.db_ObjectRetrieved);
 			DbBase.ReportProgress -= new DbBase.ReportProgressDelegate(this.db_ReportProgress);
-			// Save the form size to the registry
+			// Save the form size to the internal database
 			WindowSettings windowSettings = new WindowSettings();
 			WindowSettings.WindowLocationStruct windowLocation = new WindowSettings.WindowLocationStruct();
 			windowLocation.WindowName = this.Name;
@@ -1661,11 +1661,11 @@ namespace Tellavan.dbdesc_gui
 			// Set the flag to stop the object retrievement routine
 			this.isFormActivated = false;
 			// Abort the thread if it is still running
-			if ( this.thGen != null && this.thGen.IsAlive ) {
+			if ( this.retrieverThread != null && this.retrieverThread.IsAlive ) {
 				// The worker is aborted, then awaited for up to 2 seconds. Its finally block
 				// checks isFormActivated, which was just cleared.
-				this.thGen.Abort();
-				this.thGen.Join( 2000 );
+				this.retrieverThread.Abort();
+				this.retrieverThread.Join( 2000 );
 			}
 		}
 
@@ -1702,7 +1702,7 @@ namespace Tellavan.dbdesc_gui
 		/// </summary>
 		private void cmbSelectedProperty_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if ( this.thGen != null && this.thGen.IsAlive ) {
+			if ( this.retrieverThread != null && this.retrieverThread.IsAlive ) {
 				cmbSelectedProperty.SelectedIndex = cmbSelectedProperty.Items.IndexOf( currentProperty );
 				return;
 			}
@@ -1747,17 +1747,17 @@ namespace Tellavan.dbdesc_gui
 		private void detailsGrid_DetailsGridDirtyChanged(object sender, DetailsGridDirtyChangedEventArgs e)
 		{
 			this.IsGridDirty = true;
-			if ( tableColumnsComments != null ) {
+			if ( tableColumnsDocumented != null ) {
                 if ( dbdParams.DbEngine == DbEngines.SqlServer ) {
-                    if ( tableColumnsComments.ContainsKey( e.ParentName ) )
-			            tableColumnsComments[e.ParentName] = e.PercentageDocumented;
+                    if ( tableColumnsDocumented.ContainsKey( e.ParentName ) )
+			            tableColumnsDocumented[e.ParentName] = e.PercentageDocumented;
                 }
                 else {
 				    // The stripped name has to match the full_name keys stored while filling the
 				    // Tables group.
 				    string tableName = e.ParentName.Remove( 0, 1 );
-                    if ( tableColumnsComments.ContainsKey( tableName ) )
-			            tableColumnsComments[tableName] = e.PercentageDocumented;
+                    if ( tableColumnsDocumented.ContainsKey( tableName ) )
+			            tableColumnsDocumented[tableName] = e.PercentageDocumented;
                 }
 			}
 			
@@ -1769,7 +1769,7 @@ namespace Tellavan.dbdesc_gui
 				if ( ((string) ((DataRow)grid.DataRows[i]).Cells["full_name"].Value).Equals( e.ParentName ) ) {
 					matchFound = true;
 					if ( e.PercentageDocumented != 100 )
-						((DataRow)grid.DataRows[i]).Cells["colIcon"].Value = imgTableHighlighthed;
+						((DataRow)grid.DataRows[i]).Cells["colIcon"].Value = imgTableHighlighted;
 					else
 						((DataRow)grid.DataRows[i]).Cells["colIcon"].Value = imgTable;
 				}
@@ -1784,7 +1784,7 @@ namespace Tellavan.dbdesc_gui
 					// Rows with a description are hidden only when their icon is not the
 					// highlighted table icon. A table whose own description is filled but whose
 					// columns are not fully documented therefore stays listed.
-					if ( row.Cells["description"].Value != null && (string) row.Cells["description"].Value != string.Empty && row.Cells["colIcon"].Value != imgTableHighlighthed )
+					if ( row.Cells["description"].Value != null && (string) row.Cells["description"].Value != string.Empty && row.Cells["colIcon"].Value != imgTableHighlighted )
 						row.Visible = false;
 				}
 			}
@@ -1809,7 +1809,7 @@ namespace Tellavan.dbdesc_gui
 		/// This is wired to the full_name cell's MouseDown. A right-click makes that row current
 		/// and selected before the context menu opens.
 		/// </summary>
-		private void AdvancedForm_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void FullNameCell_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if ( e.Button == MouseButtons.Right && sender is DataCell ) {
 				this.grid.SelectedRows.Clear();
@@ -1855,7 +1855,7 @@ namespace Tellavan.dbdesc_gui
 		/// </summary>
 		private void RefreshGrid()
 		{
-			if ( thGen.IsAlive )
+			if ( retrieverThread.IsAlive )
 				return;
 
 			if ( this.grid.CurrentRow is DataRow )
@@ -1907,62 +1907,62 @@ namespace Tellavan.dbdesc_gui
 		/// </summary>
 		public static string WordWrapText( string text, int interval ) {
 			int index = 0;
-			int spaceIndex = 0;
-			int spaceIndex1 = 0;
-			int intSinceLastSpace = 0;
-			int intSinceLastSpace1 = 0;
-			int intDistance = 0;
-			int intFound = 0;
+			int previousSpace = 0;
+			int nextSpace = 0;
+			int charsSinceBreak = 0;
+			int wordLength = 0;
+			int lettersBehind = 0;
+			int halfWordLength = 0;
 			
 			int strLength = text.Length;
 
 			string retVal = text;
 			
 			do {
-				if ( intSinceLastSpace == interval ) {
-					intSinceLastSpace = 0;
+				if ( charsSinceBreak == interval ) {
+					charsSinceBreak = 0;
 
 					// go back up to the last space
-					spaceIndex = index;
-					while ( spaceIndex >= 0 && retVal[spaceIndex] != ' ' ) {
-						spaceIndex--;
+					previousSpace = index;
+					while ( previousSpace >= 0 && retVal[previousSpace] != ' ' ) {
+						previousSpace--;
 					}
 					
 					// go to the next space
-					spaceIndex1 = index;
-					while ( spaceIndex1 < strLength && retVal[spaceIndex1] != ' ' ) {
-						spaceIndex1++;
+					nextSpace = index;
+					while ( nextSpace < strLength && retVal[nextSpace] != ' ' ) {
+						nextSpace++;
 					}
 
 					// These are the word's length between its bounding spaces, and how many of its
 					// letters lie before index. If at least half of the word is already behind,
 					// the break goes at the following space; otherwise it goes at the preceding
 					// one.
-					intSinceLastSpace1 = ( spaceIndex1 - 1 ) - ( spaceIndex + 1 );
-					intDistance = index - ( spaceIndex + 1 );
-					intFound = intSinceLastSpace1 / 2;
+					wordLength = ( nextSpace - 1 ) - ( previousSpace + 1 );
+					lettersBehind = index - ( previousSpace + 1 );
+					halfWordLength = wordLength / 2;
 
 					// if we have reached the end of the
 					// string, exit the loop
-					if ( spaceIndex1 > retVal.Length )
+					if ( nextSpace > retVal.Length )
 						break;
 
 					// determine spaces between last and current index
 					// A word with no space before it (it starts the text) can only break after it.
-					if ( intDistance >= intFound || spaceIndex < 0 )
-						retVal = retVal.Insert( spaceIndex1, System.Environment.NewLine );
+					if ( lettersBehind >= halfWordLength || previousSpace < 0 )
+						retVal = retVal.Insert( nextSpace, System.Environment.NewLine );
 					else
-						retVal = retVal.Insert( spaceIndex, System.Environment.NewLine );
+						retVal = retVal.Insert( previousSpace, System.Environment.NewLine );
 
 					// The inserted line break lengthens the text, so the loop bound has to follow
 					// it.
 					strLength = retVal.Length;
 				}
-				intSinceLastSpace++;
+				charsSinceBreak++;
 
 				// if a carriage return was found, reset
 				if ( index > 0 && retVal[index] == System.Environment.NewLine[0] )
-					intSinceLastSpace = 0;
+					charsSinceBreak = 0;
 
 				index++;
 			} while ( index < strLength );
@@ -2242,9 +2242,9 @@ namespace Tellavan.dbdesc_gui
 			Xceed.Grid.Cell cell = sender as Xceed.Grid.Cell;
 			if ( resizingColumn && mouseDown ) {
 				// A
-				System.Drawing.Point currenScreenPoint = ((VisualGridElement) capturedCell).PointToScreen( new System.Drawing.Point( e.X, e.Y ) );
+				System.Drawing.Point currentScreenPoint = ((VisualGridElement) capturedCell).PointToScreen( new System.Drawing.Point( e.X, e.Y ) );
 				// A - B
-				int distance = currenScreenPoint.X - lastScreenPoint.X;
+				int distance = currentScreenPoint.X - lastScreenPoint.X;
 				Column me = capturedCell.ParentColumn;
 				// B
 				int meNewWidth = me.Width + distance;
@@ -2253,7 +2253,7 @@ namespace Tellavan.dbdesc_gui
 					me.Width += distance;
 					this.grid.Columns["description"].Width -= distance;
 				}
-				lastScreenPoint = currenScreenPoint;
+				lastScreenPoint = currentScreenPoint;
 			}
 			else if ( e.X > cell.ParentColumn.Width - 5 ) {
 				if ( cell.ParentColumn.FieldName == "full_name" )

@@ -171,8 +171,7 @@ namespace Tellavan.dbdesc_gui
 		}
 
 		protected override void PaintForeground(GridPaintEventArgs e) {
-			var h = PaintCheckBoxAndIcon(e);
-			base.PaintForeground(h);
+			base.PaintForeground(PaintCheckBoxAndIcon(e));
 		}
 
 		private GridPaintEventArgs PaintCheckBoxAndIcon(GridPaintEventArgs e)
@@ -197,7 +196,7 @@ namespace Tellavan.dbdesc_gui
             }
 			// Only the shifted rectangle is passed to the base painter; the tick box and icon are
 			// drawn into the original space.
-			var args1 = new GridPaintEventArgs(e.Graphics, e.ClientPosition, rect, e.DisplayRectangle, e.DisplayVisualStyle, e.BottomBorderWidth, e.Printing);
+			var textArgs = new GridPaintEventArgs(e.Graphics, e.ClientPosition, rect, e.DisplayRectangle, e.DisplayVisualStyle, e.BottomBorderWidth, e.Printing);
 
             if (checkVisible)
             {
@@ -240,8 +239,8 @@ namespace Tellavan.dbdesc_gui
                         }
                     }
 
-                    System.Windows.Forms.VisualStyles.VisualStyleRenderer r = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(element);
-                    r.DrawBackground(e.Graphics, rectangle);
+                    System.Windows.Forms.VisualStyles.VisualStyleRenderer renderer = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(element);
+                    renderer.DrawBackground(e.Graphics, rectangle);
                 }
                 else
                 {
@@ -278,7 +277,7 @@ namespace Tellavan.dbdesc_gui
                 }
 			}
 
-            return args1;
+            return textArgs;
 		}
 
 		bool mouseOver = false;
