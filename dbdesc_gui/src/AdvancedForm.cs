@@ -1513,10 +1513,10 @@ namespace Tellavan.dbdesc_gui
 			// format: "Tables (12)" becomes "Tables". It has to match the row's type cell exactly.
 			string table = rowGroup.Title.Substring( 0, rowGroup.Title.IndexOf( "(" ) ).TrimEnd();
 			for ( int i = 0; i < this.grid.DataRows.Count; i++ ) {
-				if ( (string) ((DataRow)this.grid.DataRows[i]).Cells["type"].Value == table ) {
-					((DataRow)this.grid.DataRows[i]).BeginEdit();
-					((DataRow)this.grid.DataRows[i]).Cells["selected"].Value = rowGroup.Checked;
-					((DataRow)this.grid.DataRows[i]).EndEdit();
+				if ( (string) this.grid.DataRows[i].Cells["type"].Value == table ) {
+					this.grid.DataRows[i].BeginEdit();
+					this.grid.DataRows[i].Cells["selected"].Value = rowGroup.Checked;
+					this.grid.DataRows[i].EndEdit();
 				}
 			}
 			checkingGroup = false;
@@ -1568,7 +1568,7 @@ namespace Tellavan.dbdesc_gui
             newField.parentType = (string) row.Cells["type"].Value;
             newField.objectName = (string) row.Cells["name"].Value;
             newField.objectType = string.Empty; // for columns only
-            newField.propertyName = (string) this.currentProperty;
+            newField.propertyName = this.currentProperty;
             newField.newValue = (string) row.Cells["description"].Value;
             newField.oldValue = (string) row.Cells["oldValue"].Value;
             exManager.AddEntry( newField );
@@ -1620,8 +1620,8 @@ namespace Tellavan.dbdesc_gui
 			ObjectState objState = new ObjectState( this.dbdParams.Server, this.dbdParams.DatabaseName, cmbProfile.TextBoxArea.Text );
 			objState.DumpStart();
 			for ( int i = 0; i < grid.DataRows.Count; i++ ) {
-				objState.SaveRecord( (int) ((DataRow) grid.DataRows[i]).Cells["id"].Value
-					, (bool) ((DataRow) grid.DataRows[i]).Cells["selected"].Value );
+				objState.SaveRecord( (int) grid.DataRows[i].Cells["id"].Value
+					, (bool) grid.DataRows[i].Cells["selected"].Value );
 			}
 			objState.DumpEnd();
 
@@ -1629,10 +1629,9 @@ namespace Tellavan.dbdesc_gui
 
 		private void UpdateComments()
 		{
-            foreach ( object o in exManager.ExtendedProperties2UpdateList ) {
-                Tellavan.dbdescLib.ColumnFields currentValue = (Tellavan.dbdescLib.ColumnFields)o;
-                db.UpdateExtendedProperty( currentValue.propertyName, currentValue.newValue, currentValue.oldValue, 
-                    currentValue.parentSchema, currentValue.parentType, currentValue.parentName, currentValue.objectType, currentValue.objectName );
+            foreach ( Tellavan.dbdescLib.ColumnFields entry in exManager.ExtendedProperties2UpdateList ) {
+                db.UpdateExtendedProperty( entry.propertyName, entry.newValue, entry.oldValue, 
+                    entry.parentSchema, entry.parentType, entry.parentName, entry.objectType, entry.objectName );
             }
             this.detailsGrid.SaveChanges();
 		}
@@ -1766,12 +1765,12 @@ namespace Tellavan.dbdesc_gui
 			// change the icon of the table
 			bool matchFound = false;
 			for ( int i = 0; !matchFound && i < grid.DataRows.Count; i++ ) {
-				if ( ((string) ((DataRow)grid.DataRows[i]).Cells["full_name"].Value).Equals( e.ParentName ) ) {
+				if ( ((string) grid.DataRows[i].Cells["full_name"].Value).Equals( e.ParentName ) ) {
 					matchFound = true;
 					if ( e.PercentageDocumented != 100 )
-						((DataRow)grid.DataRows[i]).Cells["colIcon"].Value = imgTableHighlighted;
+						grid.DataRows[i].Cells["colIcon"].Value = imgTableHighlighted;
 					else
-						((DataRow)grid.DataRows[i]).Cells["colIcon"].Value = imgTable;
+						grid.DataRows[i].Cells["colIcon"].Value = imgTable;
 				}
 			}
 			UpdateColumnsDocumented();
@@ -1840,9 +1839,9 @@ namespace Tellavan.dbdesc_gui
 		private void ShowLookUpTable()
 		{
 			DataRow row = this.grid.CurrentRow as DataRow;
-			if ( row != null && ((string) row.Cells["type"].Value).ToString().Equals( "Tables" ) ) {
-				string schema = ((string) row.Cells["schema"].Value).ToString();
-				string name = ((string) row.Cells["name"].Value).ToString();
+			if ( row != null && ((string) row.Cells["type"].Value).Equals( "Tables" ) ) {
+				string schema = (string) row.Cells["schema"].Value;
+				string name = (string) row.Cells["name"].Value;
 				using ( Tellavan.dbdesc_gui.TableLookUpForm tableLookUpForm = new TableLookUpForm( dbdParams, schema, name ) ) {
 					tableLookUpForm.ShowDialog( this );
 				}
@@ -1977,7 +1976,7 @@ namespace Tellavan.dbdesc_gui
 		/// </summary>
 		private void AdjustGridColumnSizes()
 		{
-			int gridLineWidth = Convert.ToInt32( Math.Ceiling( (double)this.grid.GridLinePen.Width ) );
+			int gridLineWidth = Convert.ToInt32( Math.Ceiling( this.grid.GridLinePen.Width ) );
 			// A 30-pixel margin is kept from the grid width. For a 752-wide grid, 722 pixels are
 			// shared out.
 			int gridControlWidth = grid.Width - 30;
@@ -2028,13 +2027,13 @@ namespace Tellavan.dbdesc_gui
 		/// </summary>
 		private DataRow FindRow( int id ) {
 			int count = 0;
-			while ( count < grid.DataRows.Count && (int) ((DataRow) grid.DataRows[count]).Cells["id"].Value != id )
+			while ( count < grid.DataRows.Count && (int) grid.DataRows[count].Cells["id"].Value != id )
 				count++;
 			
 			if ( count >= grid.DataRows.Count )
 				return null;
 			
-			return (DataRow) grid.DataRows[count];
+			return grid.DataRows[count];
 		}
 		/// <summary>
 		/// Called from the worker's finally block, it marshals itself to the UI thread. An
@@ -2055,8 +2054,8 @@ namespace Tellavan.dbdesc_gui
 			// expanded first so the row can become current.
 			if ( lastSelectedRow > 0 && lastSelectedRow < grid.DataRows.Count ) {
 				// do not call this.grid.Focus(), because it makes the current row of the object to be lost 
-				if ( ( (DataRow) grid.DataRows[lastSelectedRow] ).ParentGroup.IsCollapseRoot ) {
-					((DataRow)grid.DataRows[lastSelectedRow]).ParentGroup.Expand();
+				if ( grid.DataRows[lastSelectedRow].ParentGroup.IsCollapseRoot ) {
+					grid.DataRows[lastSelectedRow].ParentGroup.Expand();
 				}
 				this.grid.CurrentRow = grid.DataRows[lastSelectedRow];
 				this.grid.SelectedRows.Clear();
@@ -2133,8 +2132,8 @@ namespace Tellavan.dbdesc_gui
 						rowIndex = GetNextVisibleRow( ++rowIndex );
 						if ( rowIndex >= 0 ) {
 							grid.SelectedRows.Add( grid.DataRows[rowIndex] );
-							((DataRow)grid.DataRows[rowIndex]).Cells[columnIndex].BringIntoView();
-							this.grid.CurrentCell = ((DataRow)grid.DataRows[rowIndex]).Cells[columnIndex];
+							grid.DataRows[rowIndex].Cells[columnIndex].BringIntoView();
+							this.grid.CurrentCell = grid.DataRows[rowIndex].Cells[columnIndex];
 							if ( !this.grid.CurrentCell.ReadOnly ) {
 								this.grid.CurrentCell.EnterEdit();
 								if ( this.grid.CurrentCell.CellEditorControl is Xceed.Editors.WinTextBox ) ( (Xceed.Editors.WinTextBox) this.grid.CurrentCell.CellEditorControl ).TextBoxArea.SelectAll();
@@ -2154,11 +2153,11 @@ namespace Tellavan.dbdesc_gui
 						rowIndex = GetPreviousVisibleRow( --rowIndex );
 						if ( rowIndex >= 0 ) {
 							grid.SelectedRows.Add( grid.DataRows[rowIndex] );
-							if ( ((DataRow)grid.DataRows[rowIndex]).ParentGroup.IsCollapseRoot ) {
-								((DataRow)grid.DataRows[rowIndex]).ParentGroup.Expand();
-								((DataRow)grid.DataRows[rowIndex]).BringIntoView();
+							if ( grid.DataRows[rowIndex].ParentGroup.IsCollapseRoot ) {
+								grid.DataRows[rowIndex].ParentGroup.Expand();
+								grid.DataRows[rowIndex].BringIntoView();
 							}
-							this.grid.CurrentCell = ((DataRow)grid.DataRows[rowIndex]).Cells[columnIndex];
+							this.grid.CurrentCell = grid.DataRows[rowIndex].Cells[columnIndex];
 							if ( !this.grid.CurrentCell.ReadOnly ) {
 								this.grid.CurrentCell.EnterEdit();
 								if ( this.grid.CurrentCell.CellEditorControl is Xceed.Editors.WinTextBox ) ( (Xceed.Editors.WinTextBox) this.grid.CurrentCell.CellEditorControl ).TextBoxArea.SelectAll();
@@ -2223,9 +2222,9 @@ namespace Tellavan.dbdesc_gui
 			DataCell cell = sender as DataCell;
 			if ( cell.FieldName == "full_name" ) {
 				mouseDown = true;
-				((VisualGridElement)cell).Capture = true;
-				capturedCell = (DataCell)cell;
-				lastScreenPoint = ((VisualGridElement)cell).PointToScreen( new System.Drawing.Point( e.X, e.Y ) );
+				cell.Capture = true;
+				capturedCell = cell;
+				lastScreenPoint = cell.PointToScreen( new System.Drawing.Point( e.X, e.Y ) );
 			}
 		}
 
@@ -2233,7 +2232,7 @@ namespace Tellavan.dbdesc_gui
 		{
 			mouseDown = false;
 			if ( capturedCell != null )
-				((VisualGridElement) capturedCell).Capture = false;
+				capturedCell.Capture = false;
 
 		}
 		
@@ -2242,7 +2241,7 @@ namespace Tellavan.dbdesc_gui
 			Xceed.Grid.Cell cell = sender as Xceed.Grid.Cell;
 			if ( resizingColumn && mouseDown ) {
 				// A
-				System.Drawing.Point currentScreenPoint = ((VisualGridElement) capturedCell).PointToScreen( new System.Drawing.Point( e.X, e.Y ) );
+				System.Drawing.Point currentScreenPoint = capturedCell.PointToScreen( new System.Drawing.Point( e.X, e.Y ) );
 				// A - B
 				int distance = currentScreenPoint.X - lastScreenPoint.X;
 				Column me = capturedCell.ParentColumn;
@@ -2272,7 +2271,7 @@ namespace Tellavan.dbdesc_gui
 		private void cell_MouseLeave(object sender, System.EventArgs e)
 		{
 			if ( capturedCell != null )
-				((VisualGridElement) capturedCell).Capture = false;
+				capturedCell.Capture = false;
 			if ( this.Cursor == Cursors.VSplit )
 				this.Cursor = Cursors.Default;
 		}

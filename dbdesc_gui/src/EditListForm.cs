@@ -42,8 +42,7 @@ namespace Tellavan.dbdesc_gui
 			this.CancelButton = btnCancel;
 			this.Controls.AddRange( new Control[] { label, txtNames, btnOk, btnCancel } );
 
-			CustomExtendedProperties exProperties = new CustomExtendedProperties();
-			txtNames.Lines = (string[]) exProperties.GetExtendedPropertiesList().ToArray( typeof( string ) );
+			txtNames.Lines = (string[]) new CustomExtendedProperties().GetExtendedPropertiesList().ToArray( typeof( string ) );
 		}
 
 		private void btnOk_Click( object sender, EventArgs e )
