@@ -6,8 +6,8 @@ namespace dbdesc.Tests
     public class GuiTests
     {
         /// <summary>
-        /// The description tooltip wraps a long text; a long word with no space before it used to
-        /// make WordWrapText insert at -1 and throw. Only line breaks may be added.
+        /// The description tooltip wraps a long text; a long word with no space before it breaks
+        /// after the word, as there is no space before it to break at. Only line breaks may be added.
         /// </summary>
         [Theory]
         [InlineData(170, "")]
